@@ -1,0 +1,125 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+
+namespace DORVIMEX.ARSystem
+{
+/// <summary>
+/// Abstract base for every workflow action. Concrete instances are built only through
+/// createInstance, which picks the subclass from a numeric type code.
+/// </summary>
+[Guid("91a6d55d-fb26-4b5e-a625-68290b76cb75")]
+[ComVisible(false)]
+[ProgId("DORVIMEX.ARSystem.Action")]
+[TypeConverter(typeof(ExpandableObjectConverter))]
+[ClassInterface(ClassInterfaceType.AutoDual)]
+public abstract class Action
+{
+    /// <summary>
+    /// rawData[0] holds the action type code and rawData[1] holds that action's payload. The same
+    /// code maps to different classes depending on whether an active link or another object type is
+    /// being read.
+    /// </summary>
+    internal static Action createInstance(object[] rawData, Server server)
+    {
+        // The counter is bumped before any decoding, so it advances even when no Action is
+        // returned (code 0 or an unknown code). It therefore counts raw entries, not built
+        // actions.
+        server.Session.CurrentActionIndex++;
+		
+		// Convert.ToUInt32 throws if element 0 is negative, non-numeric or too large for a uint.
+		uint messageType = Convert.ToUInt32(Util.GetAt(rawData, 0));
+		// Active links and the other object types number their actions differently. Code 2, for
+		// example, is SetFields here but FilterMessage in the other branch.
+		if(server.Session.CurrentObjectType == Server.ObjectType.ActiveLink)
+        {
+			switch( messageType )
+            {
+                // Code 0 produces no action. Callers must expect null entries.
+                case 0:
+                    return null;
+                case 1:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(RunMacroAction),  rawData[1], server);
+                case 2:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(SetFieldsAction),  rawData[1], server);
+                case 3:
+                    // Run process is the one active-link case whose payload is wrapped in a
+                    // one-element array before conversion. The other cases pass rawData[1] as it
+                    // stands.
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(RunProcessAction),  new object[]{rawData[1]}, server);
+                case 4:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(MessageAction), rawData[1], server);
+                case 5:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ChangeFieldAction), rawData[1], server);
+                case 6:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(DDEAction), rawData[1], server);
+                case 7:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(PushFieldsAction), rawData[1], server);
+                case 8:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(DirectSqlAction), rawData[1], server);
+                case 9:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(OleAutomationAction), rawData[1], server);
+                case 10:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(OpenWindowAction), rawData[1], server);
+                case 11:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(CommitChangesAction), rawData[1], server);
+                case 12:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(CloseWindowAction), rawData[1], server);
+                case 13:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(CallGuideAction), rawData[1], server);
+                case 14:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ExitGuideAction), rawData[1], server);
+                case 15:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(GotoGuideLabelAction), rawData[1], server);
+                case 16:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(WaitAction), rawData[1], server);
+                case 17:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(GotoAction), rawData[1], server);
+                case 18:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ServiceAction), rawData[1], server);
+                // Unknown codes fall through to the null return rather than throwing.
+                default:
+                    break;
+                }
+            }
+        else
+        {
+            switch( messageType )
+            {
+                case 0:
+                    return null;
+                case 1:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(NotifyAction), rawData[1], server);
+                case 2:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(FilterMessageAction), rawData[1], server);
+                case 3:
+                    // Log and RunProcess wrap their payload in a one-element array, unlike the
+                    // other cases in this branch.
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(LogAction), new object[]{rawData[1]}, server);
+                case 4:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(SetFieldsAction), rawData[1], server);
+                case 5:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(RunProcessAction), new object[]{rawData[1]}, server);
+                case 6:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(PushFieldsAction), rawData[1], server);
+                case 7:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(DirectSqlAction), rawData[1], server);
+                case 8:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(GotoAction), rawData[1], server);
+                case 9:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(CallGuideAction), rawData[1], server);
+                case 10:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ExitGuideAction), rawData[1], server);
+                case 11:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(GotoGuideLabelAction), rawData[1], server);
+                case 12:
+                    return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ServiceAction), rawData[1], server);
+                default:
+                    break;
+            }
+        }
+		// This is reached only for codes the object type does not recognise.
+		return null;
+    }
+}
+}

@@ -1,0 +1,6 @@
+using DORVIMEX.ARSystem.ARUtil;
+using arCOM = DORVIMEX.ARWRAPPER;
+
+namespace DORVIMEX.ARSystem
+{
+}
