@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DORVIMEX.ARSystem.Util;
 using System.Text.RegularExpressions;
 
 namespace DORVIMEX.ARSystem
@@ -82,7 +81,7 @@ namespace DORVIMEX.ARSystem
     override internal object ReadValue(string val)
     {
       // Negative or non-numeric text throws; a null value converts to zero.
-      return Util.Util.GetDateTime(Convert.ToUInt32(val));
+      return Util.GetDateTime(Convert.ToUInt32(val));
     }
   }
 
@@ -145,7 +144,7 @@ namespace DORVIMEX.ARSystem
 
     override internal object ReadValue(string val)
     {
-      return Util.Util.ToDecimal(val);
+      return Util.ToDecimal(val);
     }
   }
 

@@ -116,6 +116,37 @@ public partial class ActiveLink
     public ActiveLink() { }
 
     /// <summary>
+    /// Reads the struct members at their offsets, 0 to 19; the error handler members have no
+    /// offset and are not read. The session is pointed at the primary form and at active links
+    /// before the qualification and the actions are decoded, since both read it.
+    /// </summary>
+    internal ActiveLink(object[] rawData, Server server) : this()
+    {
+        _name = (string)Util.GetAt(rawData, 0);
+        _order = Convert.ToUInt32(Util.GetAt(rawData, 1));
+        _formList = ARTypeMgr.Instance.ArrayListFromVariant(typeof(string), (object[])Util.GetAt(rawData, 2), server);
+        _permList = ARTypeMgr.Instance.ArrayListFromVariant(typeof(uint), (object[])Util.GetAt(rawData, 3), server);
+        _assignedGroupList = ARTypeMgr.Instance.ArrayListFromVariant(typeof(uint), (object[])Util.GetAt(rawData, 4), server);
+        _executeMask = Convert.ToUInt32(Util.GetAt(rawData, 5));
+        _controlField = Convert.ToUInt32(Util.GetAt(rawData, 6));
+        _focusField = Convert.ToUInt32(Util.GetAt(rawData, 7));
+        _enable = Convert.ToInt32(Util.GetAt(rawData, 8)) != 0;
+        server.Session.CurrentObjectType = Server.ObjectType.ActiveLink;
+        server.Session.CurrentLocalForm = (string)Util.GetAt(rawData, 2, 0);
+        _runIfQual = server.FormatQualification(server.Session.CurrentLocalForm, Util.GetAt(rawData, 9));
+        _ifActions = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Action), (object[])Util.GetAt(rawData, 10), server);
+        _elseActions = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Action), (object[])Util.GetAt(rawData, 11), server);
+        _helpText = (string)Util.GetAt(rawData, 12);
+        _timestamp = Util.GetDateTime(Convert.ToUInt32(Util.GetAt(rawData, 13)));
+        _owner = (string)Util.GetAt(rawData, 14);
+        _lastChanged = (string)Util.GetAt(rawData, 15);
+        _changeDiary = DiaryList.Decode((string)Util.GetAt(rawData, 16));
+        _objPropList = ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(HybridDictionary), "System.Int32", new int[] {0}, "ARValue", new int[] {1}, (object[])Util.GetAt(rawData, 17), server);
+        _modificationLogLabel = (string)Util.GetAt(rawData, 18);
+        _assgnName = (string)Util.GetAt(rawData, 19);
+    }
+
+    /// <summary>
     /// Convenience Constructor
     /// </summary>
     /// <param name="name"></param>

@@ -103,6 +103,33 @@ namespace DORVIMEX.ARSystem
             this.References = new ArrayList();
         }
         /// <summary>
+        /// Builds the common container members from raw server data. Slot 11 holds the container
+        /// type that createInstance switches on, so the members from references on sit one slot
+        /// after their Offset: references 12, helpText 13, owner 14, timestamp 15, lastChanged 16,
+        /// changeDiary 17, objPropList 18, modificationLogLabel 19, assgnName 20. Slot 4 is not read.
+        /// </summary>
+        internal Container(object[] rawData, Server server)
+        {
+            _name = (string)Util.GetAt(rawData, 3);
+            _permList = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Permission), (object[])Util.GetAt(rawData, 5), server);
+            _assignedGroupList = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Permission), (object[])Util.GetAt(rawData, 6), server);
+            _adminGrpList = ARTypeMgr.Instance.ArrayListFromVariant(typeof(uint), (object[])Util.GetAt(rawData, 7), server);
+            _owners = ARTypeMgr.Instance.ArrayListFromVariant(typeof(ContainerOwner), (object[])Util.GetAt(rawData, 8), server);
+            _label = (string)Util.GetAt(rawData, 9);
+            _description = (string)Util.GetAt(rawData, 10);
+            // Each raw reference goes through Reference.createInstance, so external references
+            // come out as ExternalReference; the subclasses then walk this list in LoadRefs.
+            _references = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Reference), (object[])Util.GetAt(rawData, 12), server);
+            _helpText = (string)Util.GetAt(rawData, 13);
+            _owner = (string)Util.GetAt(rawData, 14);
+            _timestamp = Util.GetDateTime(Convert.ToUInt32(Util.GetAt(rawData, 15)));
+            _lastChanged = (string)Util.GetAt(rawData, 16);
+            _changeDiary = DiaryList.Decode((string)Util.GetAt(rawData, 17));
+            _objPropList = ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(HybridDictionary), "System.Int32", new int[] {0}, "ARValue", new int[] {1}, (object[])Util.GetAt(rawData, 18), server);
+            _modificationLogLabel = (string)Util.GetAt(rawData, 19);
+            _assgnName = (string)Util.GetAt(rawData, 20);
+        }
+        /// <summary>
         /// The Name of the Container
         /// </summary>
         ///
@@ -232,6 +259,20 @@ namespace DORVIMEX.ARSystem
         {
             int index = FindItemIndexByRefType(startIndex, reference.ReferenceType);
             SetItemByIndex(index, reference);
+        }
+
+        /// <summary>
+        /// Replaces the reference at index, or appends it when index is -1 (no reference of that
+        /// type found). Like AddItem it marks the references as changed first.
+        /// </summary>
+        protected void SetItemByIndex(int index, Reference reference)
+        {
+            this.MembersModified = new BitVector32(this.MembersModified.Data | (int)Container.MemberFlags.Referecences);
+            if (index == -1) {
+                _references.Add(reference);
+            } else {
+                _references[index] = reference;
+            }
         }
 
         /// <summary>

@@ -18,6 +18,28 @@ namespace DORVIMEX.ARSystem
             return new Vui(rawData, server);
         }
 
+        /// <summary>
+        /// Reads the members at their offsets; offset 0 is the form name, which fills _formName,
+        /// and offset 4 is not read. The display properties are keyed by int property id, like
+        /// those of a DisplayInstance.
+        /// </summary>
+        private Vui(object[] rawData, Server server)
+        {
+            this._formName = (string)Util.GetAt(rawData, 0);
+            this._vuiId = Convert.ToUInt32(Util.GetAt(rawData, 1));
+            this._vuiName = (string)Util.GetAt(rawData, 2);
+            this._locale = (string)Util.GetAt(rawData, 3);
+            this._vuiType = Convert.ToUInt32(Util.GetAt(rawData, 5));
+            this._propList = ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(HybridDictionary), "System.Int32", new int[] { 0 }, "ARPropValue", new int[] { 1 }, (object[])Util.GetAt(rawData, 6), server);
+            this._helpText = (string)Util.GetAt(rawData, 7);
+            this._timestamp = Util.GetDateTime(Convert.ToUInt32(Util.GetAt(rawData, 8)));
+            this._owner = (string)Util.GetAt(rawData, 9);
+            this._lastChanged = (string)Util.GetAt(rawData, 10);
+            this._changeDiary = DiaryList.Decode((string)Util.GetAt(rawData, 11));
+            this._assgnName = (string)Util.GetAt(rawData, 12);
+            this._objPropList = ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(HybridDictionary), "System.Int32", new int[] { 0 }, "ARValue", new int[] { 1 }, (object[])Util.GetAt(rawData, 13), server);
+        }
+
         public string FormName
         {
             get
@@ -151,6 +173,21 @@ namespace DORVIMEX.ARSystem
             set
             {
                 this._changeDiary = value;
+            }
+        }
+
+        /// <summary>
+        /// Display properties of the view, keyed by int property id (20 is the label).
+        /// </summary>
+        public IDictionary Properties
+        {
+            get
+            {
+                return this._propList;
+            }
+            set
+            {
+                this._propList = value;
             }
         }
 

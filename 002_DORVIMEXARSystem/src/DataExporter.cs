@@ -313,7 +313,7 @@ namespace DORVIMEX.ARSystem
         }
 
         // Methods
-        internal void ExportData(
+        public void ExportData(
             string filePath,
             string formName,
             string qualification,

@@ -99,6 +99,9 @@ namespace DORVIMEX.ARSystem
         /// </summary>
         private BitVector32 _modifyFlags;
 
+        public Escalation()
+        {
+        }
         /// <summary>
         /// Chains to the parameterless constructor before storing the name, so any setup done there
         /// runs first.
@@ -114,6 +117,40 @@ namespace DORVIMEX.ARSystem
         internal static Escalation createInstance(object[] rawData, Server server)
         { 
             return new Escalation(rawData,server);
+        }
+        /// <summary>
+        /// Reads the struct members at their offsets, 0 to 14. The time criteria at 1 is a union:
+        /// tag 1 carries an interval in seconds, tag 2 the four values EscalationTime reads. The
+        /// session is pointed at the primary form and at escalations before the qualification and
+        /// the actions are decoded, since both read it.
+        /// </summary>
+        internal Escalation(object[] rawData, Server server) : this()
+        {
+            this._name = (string)Util.GetAt(rawData, 0);
+            switch (Convert.ToInt32(Util.GetAt(rawData, 1, 0)))
+            {
+                case 1:
+                    this._timeCriteria = new EscalationInterval(Convert.ToInt32(Util.GetAt(rawData, 1, 1)));
+                    break;
+                case 2:
+                    this._timeCriteria = new EscalationTime((object[])Util.GetAt(rawData, 1, 1), server);
+                    break;
+            }
+            this._formList = ARTypeMgr.Instance.ArrayListFromVariant(typeof(string), (object[])Util.GetAt(rawData, 2), server);
+            this._enable = Convert.ToInt32(Util.GetAt(rawData, 3)) != 0;
+            server.Session.CurrentObjectType = (Server.ObjectType)Constants.AR_STRUCT_ITEM_ESCALATION;
+            server.Session.CurrentLocalForm = (string)Util.GetAt(rawData, 2, 0);
+            this._runIfQual = server.FormatQualification(server.Session.CurrentLocalForm, Util.GetAt(rawData, 4));
+            this._ifActions = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Action), (object[])Util.GetAt(rawData, 5), server);
+            this._elseActions = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Action), (object[])Util.GetAt(rawData, 6), server);
+            this._helpText = (string)Util.GetAt(rawData, 7);
+            this._timestamp = Util.GetDateTime(Convert.ToUInt32(Util.GetAt(rawData, 8)));
+            this._owner = (string)Util.GetAt(rawData, 9);
+            this._lastChanged = (string)Util.GetAt(rawData, 10);
+            this._changeDiary = DiaryList.Decode((string)Util.GetAt(rawData, 11));
+            this._objPropList = ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(HybridDictionary), "System.Int32", new int[] {0}, "ARValue", new int[] {1}, (object[])Util.GetAt(rawData, 12), server);
+            this._modificationLogLabel = (string)Util.GetAt(rawData, 13);
+            this._assgnName = (string)Util.GetAt(rawData, 14);
         }
         //<propertyMap>
         public string Name

@@ -113,6 +113,10 @@ namespace DORVIMEX.ARSystem
 
         private BitVector32 _modifyFlags;
 
+        public Filter()
+        {
+        }
+
         /// <summary>
         /// Sets only the name; every other member keeps its default until it is set elsewhere.
         /// </summary>
@@ -125,6 +129,33 @@ namespace DORVIMEX.ARSystem
         internal static Filter createInstance(object[] rawData, Server server)
         {        
             return new Filter(rawData, server);
+        }
+
+        /// <summary>
+        /// Reads the struct members at their offsets, 0 to 15. The session is pointed at the
+        /// primary form and at filters before the qualification and the actions are decoded,
+        /// since both read it.
+        /// </summary>
+        internal Filter(object[] rawData, Server server) : this()
+        {
+            _name = (string)Util.GetAt(rawData, 0);
+            _order = Convert.ToUInt32(Util.GetAt(rawData, 1));
+            _formList = ARTypeMgr.Instance.ArrayListFromVariant(typeof(string), (object[])Util.GetAt(rawData, 2), server);
+            _opSet = Convert.ToUInt32(Util.GetAt(rawData, 3));
+            _enable = Convert.ToInt32(Util.GetAt(rawData, 4)) != 0;
+            server.Session.CurrentObjectType = (Server.ObjectType)Constants.AR_STRUCT_ITEM_FILTER;
+            server.Session.CurrentLocalForm = (string)Util.GetAt(rawData, 2, 0);
+            _runIfQual = server.FormatQualification(server.Session.CurrentLocalForm, Util.GetAt(rawData, 5));
+            _ifActions = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Action), (object[])Util.GetAt(rawData, 6), server);
+            _elseActions = ARTypeMgr.Instance.ArrayListFromVariant(typeof(Action), (object[])Util.GetAt(rawData, 7), server);
+            _helpText = (string)Util.GetAt(rawData, 8);
+            _timestamp = Util.GetDateTime(Convert.ToUInt32(Util.GetAt(rawData, 9)));
+            _owner = (string)Util.GetAt(rawData, 10);
+            _lastChanged = (string)Util.GetAt(rawData, 11);
+            _changeDiary = DiaryList.Decode((string)Util.GetAt(rawData, 12));
+            _objPropList = ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(HybridDictionary), "System.Int32", new int[] {0}, "ARValue", new int[] {1}, (object[])Util.GetAt(rawData, 13), server);
+            _modificationLogLabel = (string)Util.GetAt(rawData, 14);
+            _assgnName = (string)Util.GetAt(rawData, 15);
         }
 
 

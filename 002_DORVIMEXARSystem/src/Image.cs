@@ -90,6 +90,12 @@ namespace DORVIMEX.ARSystem {
 		string _newName;
 
 		/// <summary>
+		/// Constructor for an empty image.
+		/// </summary>
+		public Image() {
+		}
+
+		/// <summary>
 		/// Constructor that sets the name of the image.
 		/// </summary>
 		/// <param name="name">The name of the image.</param>
@@ -103,6 +109,25 @@ namespace DORVIMEX.ARSystem {
 		/// </summary>
 		internal static Image createInstance(object[] rawData, Server server) {
 			return new Image(rawData, server);
+		}
+
+		/// <summary>
+		/// Reads the 13 struct members at their offsets, 0 to 12.
+		/// </summary>
+		internal Image(object[] rawData, Server server) : this() {
+			_name = (string) Util.GetAt(rawData, 0);
+			_content = (Byte[]) Util.GetAt(rawData, 1);
+			_type = (string) Util.GetAt(rawData, 2);
+			_timestamp = Util.GetDateTime(Convert.ToUInt32(Util.GetAt(rawData, 3)));
+			_checksum = (string) Util.GetAt(rawData, 4);
+			_description = (string) Util.GetAt(rawData, 5);
+			_helpText = (string) Util.GetAt(rawData, 6);
+			_owner = (string) Util.GetAt(rawData, 7);
+			_lastChanged = (string) Util.GetAt(rawData, 8);
+			_changeDiary = DiaryList.Decode((string) Util.GetAt(rawData, 9));
+			_objPropList = ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(HybridDictionary), "System.Int32", new int[] {0}, "ARValue", new int[] {1}, (object[]) Util.GetAt(rawData, 10), server);
+			_modificationLogLabel = (string) Util.GetAt(rawData, 11);
+			_taskName = (string) Util.GetAt(rawData, 12);
 		}
 
 		/// <summary>

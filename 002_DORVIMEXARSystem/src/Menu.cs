@@ -23,6 +23,31 @@ namespace DORVIMEX.ARSystem
 		}
 
 		/// <summary>
+		/// Constructor.
+		/// </summary>
+		protected Menu() {
+		}
+
+		/// <summary>
+		/// Reads the members common to all menus; element 5, the definition, is left to the
+		/// subclass constructors.
+		/// </summary>
+		/// <param name="rawData">Raw data returned by the C API.</param>
+		/// <param name="server">Server this menu comes from.</param>
+		internal Menu(object[] rawData, Server server) : this() {
+			_name = (string) Util.GetAt(rawData, 3);
+			_refreshCode = Convert.ToUInt32(Util.GetAt(rawData, 4));
+			_helpText = (string) Util.GetAt(rawData, 6);
+			_timestamp = Util.GetDateTime(Convert.ToUInt32(Util.GetAt(rawData, 7)));
+			_owner = (string) Util.GetAt(rawData, 8);
+			_lastChanged = (string) Util.GetAt(rawData, 9);
+			_changeDiary = DiaryList.Decode((string) Util.GetAt(rawData, 10));
+			_objPropList = ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(HybridDictionary), "System.Int32", new int[] {0}, "ARValue", new int[] {1}, (object[]) Util.GetAt(rawData, 11), server);
+			_modificationLogLabel = (string) Util.GetAt(rawData, 12);
+			_assgnName = (string) Util.GetAt(rawData, 13);
+		}
+
+		/// <summary>
 		/// Creates an instance of this class.
 		/// </summary>
 		/// <param name="rawData">Raw data returned by the C API.</param>

@@ -18,6 +18,15 @@ namespace DORVIMEX.ARSystem
 		{
 			Initialize ((int)hours, (int)minutes, (int)seconds);
 		}
+
+		/// <summary>
+		/// Sets the value from its three parts; the constructor and the part setters all go
+		/// through here.
+		/// </summary>
+		private void Initialize (int hours, int minutes, int seconds)
+		{
+			data = new TimeSpan (hours, minutes, seconds);
+		}
 		
 		/// <summary>
 		/// XOR of the parts lets different times share a hash, for example 1:2:3 and 2:1:3. Equal

@@ -6,6 +6,98 @@ using DORVIMEX.ARSystem;
 namespace DORVIMEX.Atrium
 {
     /// <summary>
+    /// Which attributes a query returns: a get option and the attribute names it applies to.
+    /// </summary>
+    [Guid("ba604bd8-d19a-44af-8485-03a8ef024c23")]
+    [ARStructTypeInfo(Name = "CMDBAttributeGetSpec", NumberOfMembers = (uint)2U)]
+    public class CmdbAttributeGetSpec
+    {
+#pragma warning disable 169 // filled and read by ARTypeMgr through the offsets
+        [ARStructMemTypeInfo(Name = "getOption", Offset = (uint)0U)]
+        uint _getOption;
+        [ARStructMemTypeInfo(Name = "attributeList", Offset = (uint)1U)]
+        ArrayList _attributeList;
+#pragma warning restore 169
+    }
+}
+namespace DORVIMEX.Atrium
+{
+    /// <summary>
+    /// Base of the CMDB attribute limits; each subclass mirrors one limit struct.
+    /// </summary>
+    [Guid("9c6e75ed-56b6-4359-80fe-b3f39429c2f7")]
+    public abstract class CmdbAttributeLimit
+    {
+    }
+}
+namespace DORVIMEX.Atrium
+{
+    /// <summary>
+    /// Base of the CMDB class definitions (CmdbRelationship).
+    /// </summary>
+    [Guid("fb258461-10bb-4dfb-a07b-d24fab41d4fe")]
+    public abstract class CmdbClass
+    {
+        protected CmdbClass()
+        {
+        }
+    }
+}
+namespace DORVIMEX.Atrium
+{
+    /// <summary>
+    /// A CMDB class id: raw form {namespaceName, className}, written as "namespace:className".
+    /// </summary>
+    [Guid("f35f17a2-5a5f-4991-88fe-99d0cfdcc3f2")]
+    [ARStructTypeInfo(Name = "CMDBClassNameId", NumberOfMembers = (uint)2U)]
+    public class CmdbClassId
+    {
+        [ARStructMemTypeInfo(Name = "namespaceName", Offset = (uint)0U)]
+        string namespaceName;
+        [ARStructMemTypeInfo(Name = "className", Offset = (uint)1U)]
+        string className;
+
+        public CmdbClassId()
+        {
+        }
+
+        public string FullName
+        {
+            get { return MakeClassName(namespaceName, className); }
+            set
+            {
+                object[] parts = SplitClassId(value);
+                namespaceName = (string)parts[0];
+                className = (string)parts[1];
+            }
+        }
+
+        /// <summary>
+        /// Splits at the first ':'. A name without one has an empty namespace.
+        /// </summary>
+        internal static object[] SplitClassId(string fullName)
+        {
+            int colon = (fullName == null) ? -1 : fullName.IndexOf(':');
+            if (colon < 0)
+                return new object[2] { "", fullName };
+            return new object[2] { fullName.Substring(0, colon), fullName.Substring(colon + 1) };
+        }
+
+        /// <summary>
+        /// Joins as "namespace:className"; an empty namespace gives the class name alone, so
+        /// MakeClassName and SplitClassId undo each other.
+        /// </summary>
+        internal static string MakeClassName(string namespaceName, string className)
+        {
+            if (string.IsNullOrEmpty(namespaceName))
+                return className;
+            return namespaceName + ":" + className;
+        }
+    }
+}
+namespace DORVIMEX.Atrium
+{
+    /// <summary>
     /// Currency attribute limit: the range bounds are kept as strings, not numbers.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual)]
@@ -565,7 +657,7 @@ namespace DORVIMEX.Atrium
         public void Add(string attributeName, object val, int arType)
         {
             //Allows keyword to be passed in to simulate NULL
-            if (val is Keyword && (Keyword)val == Keyword.NULL)
+            if (val is Keyword && (Keyword)val == Keyword.Null)
             {
                 // Keyword.NULL becomes DBNull with type 0, so the caller's arType is ignored for a
                 // null.
