@@ -103,8 +103,8 @@ namespace Tests
             Assert.Equal(3, read[Ticket.Priority]);
             Assert.Equal(2.5, read[Ticket.Amount]);
             Assert.Equal(12.75m, read[Ticket.Cost]);
-            Assert.Equal(due, read[Ticket.DueDate]);
-            Assert.Equal(new TimeOfDayValue(13, 5, 7), read[Ticket.StartTime]);
+            Assert.Equal(due.JulianDate, read[Ticket.DueDate]);
+            Assert.Equal(13 * 3600 + 5 * 60 + 7, read[Ticket.StartTime]);
             DiaryList log = (DiaryList)read[Ticket.WorkLog];
             Assert.Equal("first note", log[0].Text);
             Assert.Equal("Demo", log[0].User);

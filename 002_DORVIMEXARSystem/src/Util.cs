@@ -184,8 +184,9 @@ namespace DORVIMEX.ARSystem
 		/// Turns a raw AR value {dataType, value} into the .NET value the wrapper classes hold:
 		/// DBNull for NULL, Keyword, int, double, string (StatusHistory for the status history
 		/// field), DiaryList, uint for enumerations (int when isEnum is false), DateTime, uint for
-		/// bitmasks, decimal, Attachment, CurrencyValue, DateValue and TimeOfDayValue. A value that
-		/// is already in its .NET form is kept.
+		/// bitmasks, decimal, Attachment, CurrencyValue, and for a date or time of day the plain
+		/// integer (Julian day, seconds) the exporters write. A value that is already in its .NET
+		/// form is kept.
 		/// </summary>
 		public static object ConvertFromARValue(object[] arValue, bool isStatusHistory, bool isEnum)
 		{
@@ -225,14 +226,8 @@ namespace DORVIMEX.ARSystem
 				case Constants.AR_DATA_TYPE_CURRENCY:
 					return value is CurrencyValue ? value : CurrencyValue.createInstance((object[])value, null);
 				case Constants.AR_DATA_TYPE_DATE:
-					return value is DateValue ? value : new DateValue(Convert.ToInt32(value));
 				case Constants.AR_DATA_TYPE_TIME_OF_DAY:
-					if (value is TimeOfDayValue)
-					{
-						return value;
-					}
-					int seconds = Convert.ToInt32(value);
-					return new TimeOfDayValue((uint)(seconds / 3600), (uint)(seconds / 60 % 60), (uint)(seconds % 60));
+					return value is DateValue || value is TimeOfDayValue ? ConvertToARValue(value)[1] : Convert.ToInt32(value);
 			}
 			return value;
 		}
@@ -242,11 +237,11 @@ namespace DORVIMEX.ARSystem
 		/// sent as its AppendedText, which the server adds as a new diary entry; an attachment
 		/// without content (as read from the server) is sent without a location.
 		/// </summary>
-		internal static object ConvertToARValue(object value)
+		internal static object[] ConvertToARValue(object value)
 		{
 			if (value is object[])
 			{
-				return value;
+				return (object[])value;
 			}
 			uint dataType = (uint)GetARValueType(value);
 			object raw = value;

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using DORVIMEX.ARSystem;
+using Xunit;
+
+namespace Tests
+{
+    public class AlertTests
+    {
+        static int SendAlert(string text)
+        {
+            object[] args = { "ARCreateAlertEvent", null, new object[] { "Demo", "", "", null, "localhost" },
+                "Demo", text, 20, "AR", "localhost", "BE:Tickets", "000000000000042", null, null };
+            ARNetToC.API.eval(args);
+            return (int)args[1];
+        }
+
+        [Fact]
+        public void ReceivesEachAlertSentToItsUserUntilItEnds()
+        {
+            var receiver = new AlertReceiver(Connection.Demo());
+            var received = new List<AlertMessage>();
+            receiver.onDataReceived += (sender, e) => { lock (received) received.Add(e.Data); };
+            receiver.BeginReceive();
+            // The receiver registers from its own thread: probe until an alert gets through.
+            Assert.True(SpinWait.SpinUntil(() => { SendAlert("probe"); return SpinWait.SpinUntil(() => { lock (received) return received.Count > 0; }, 200); }, 10000));
+
+            SendAlert("first");
+            SendAlert("second");
+            Assert.True(SpinWait.SpinUntil(() => { lock (received) return received.Exists(a => a.AlertText == "second"); }, 10000));
+            receiver.EndReceive();
+            Assert.Equal(0, SendAlert("after end"));
+            Thread.Sleep(200);
+
+            lock (received)
+            {
+                List<AlertMessage> alerts = received.FindAll(a => a.AlertText != "probe");
+                Assert.Equal(new[] { "first", "second" }, alerts.ConvertAll(a => a.AlertText).ToArray());
+                AlertMessage alert = alerts[0];
+                Assert.Equal(20u, alert.Priority);
+                Assert.Equal("AR", alert.SourceTag);
+                Assert.Equal("BE:Tickets", alert.FormName);
+                Assert.Equal("000000000000042", alert.ObjectId);
+                Assert.Equal("localhost", alert.ServerName);
+                Assert.Equal("Demo", alert.User);
+            }
+        }
+    }
+}
