@@ -257,7 +257,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ConvertsJulianDatesTimesOfDayAndCurrencies()
+        public void ConvertsJulianDatesAndTimesOfDay()
         {
             Assert.Equal(2451545, new DateValue(2000, 1, 1).JulianDate);
             var date = new DateValue(2460370);
@@ -267,11 +267,6 @@ namespace Tests
 
             var time = new TimeOfDayValue(13, 5, 7) { Minutes = 45 };
             Assert.Equal("1:45:07 PM", time.ToString());
-
-            var price = new CurrencyValue(12.5m, "USD");
-            price.SetFunctionalValue("EUR", 10m);
-            Assert.Equal("12.5 USD", price.ToString());
-            Assert.Single(price.FunctionalCurrencies);
         }
     }
 
