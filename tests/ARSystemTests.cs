@@ -21,7 +21,6 @@ namespace Tests
         protected override ARForm FormDefinition { get; set; }
         protected override ArrayList Fields { get; set; }
         public override string FormName { get { return "BE:Tickets"; } }
-        public ArrayList AllFields { get { return Fields; } }
 
         public object this[uint fieldId]
         {
