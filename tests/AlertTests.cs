@@ -28,16 +28,18 @@ namespace Tests
 
             SendAlert("first");
             SendAlert("second");
-            Assert.True(SpinWait.SpinUntil(() => { lock (received) return received.Exists(a => a.AlertText == "second"); }, 10000));
+            Assert.True(SpinWait.SpinUntil(() => { lock (received) return received.FindAll(a => a.AlertText != "probe").Count == 2; }, 10000));
             receiver.EndReceive();
             Assert.Equal(0, SendAlert("after end"));
             Thread.Sleep(200);
 
             lock (received)
             {
-                List<AlertMessage> alerts = received.FindAll(a => a.AlertText != "probe");
-                Assert.Equal(new[] { "first", "second" }, alerts.ConvertAll(a => a.AlertText).ToArray());
-                AlertMessage alert = alerts[0];
+                // Each alert is read on a thread of its own, after its "ack": the order may change.
+                List<string> texts = received.FindAll(a => a.AlertText != "probe").ConvertAll(a => a.AlertText);
+                texts.Sort(StringComparer.Ordinal);
+                Assert.Equal(new[] { "first", "second" }, texts.ToArray());
+                AlertMessage alert = received.Find(a => a.AlertText == "first");
                 Assert.Equal(20u, alert.Priority);
                 Assert.Equal("AR", alert.SourceTag);
                 Assert.Equal("BE:Tickets", alert.FormName);
