@@ -29,9 +29,15 @@ namespace Tests
             SendAlert("first");
             SendAlert("second");
             Assert.True(SpinWait.SpinUntil(() => { lock (received) return received.FindAll(a => a.AlertText != "probe").Count == 2; }, 10000));
+            // The listener thread wakes when EndReceive closes its socket: it must end quietly.
+            object unhandled = null;
+            UnhandledExceptionEventHandler seen = (sender, e) => unhandled = e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += seen;
             receiver.EndReceive();
             Assert.Equal(0, SendAlert("after end"));
             Thread.Sleep(200);
+            AppDomain.CurrentDomain.UnhandledException -= seen;
+            Assert.Null(unhandled);
 
             lock (received)
             {

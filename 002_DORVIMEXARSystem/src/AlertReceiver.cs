@@ -247,6 +247,7 @@ namespace DORVIMEX.ARSystem
                 }
                 catch (SocketException e)
                 {
+                    if (_stopListening) break;
                     Trace.WriteLine("Error while waiting for new alerts: " + e.Message);
                     throw new ARException("Error while waiting for new alerts: " + e.Message);
                 }
