@@ -76,6 +76,10 @@ namespace Tests
             XElement instance = xml.Root.Element(xf + "xform").Element(xf + "instance");
             string[] names = instance.Element(xf + "field-info").Elements(xf + "field").Select(f => (string)f.Element(xf + "name")).ToArray();
             Assert.Contains("Status-History", names);
+            string[] modelTypes = xml.Root.Element(xf + "xform").Element(xf + "model").Descendants(xf + "string")
+                .Single(s => (string)s.Attribute("name") == "type").Elements(xf + "value").Select(v => (string)v).ToArray();
+            Assert.Contains("INTEGER", modelTypes);
+            Assert.Empty(instance.Element(xf + "field-info").Elements(xf + "field").Select(f => (string)f.Element(xf + "type")).Except(modelTypes));
             XElement[] entries = instance.Elements(xf + "entry").ToArray();
             Assert.Equal(2, entries.Length);
             XElement[] values = entries[0].Elements(xf + "field_value").ToArray();
@@ -93,9 +97,10 @@ namespace Tests
         public void ArxHasTheHeaderAndOneDataLinePerEntry()
         {
             string[] lines = Export(new ARXDataExporter(), "out.arx", Mine).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.StartsWith("CHAR-SET UTF-8\\nSCHEMA \"BE:Tickets\"\\nFIELDS \"Amount\" \"Assigned To\"", lines[0]);
-            Assert.StartsWith("FLD-ID 536870914 4 536870915 3 536870920", lines[1]);
-            Assert.StartsWith("DTYPES REAL CHAR DECIMAL TIME ATTACH DATE CHAR CHAR TIME CHAR CURRENCY INTEGER CHAR CHAR TIMEOFDAY ENUM CHAR CHAR DIARY", lines[2]);
+            Assert.Equal(new[] { "CHAR-SET UTF-8", "SCHEMA \"BE:Tickets\"" }, lines.Take(2).ToArray());
+            Assert.StartsWith("FIELDS \"Amount\" \"Assigned To\"", lines[2]);
+            Assert.StartsWith("FLD-ID 536870914 4 536870915 3 536870920", lines[3]);
+            Assert.StartsWith("DTYPES REAL CHAR DECIMAL TIME ATTACH DATE CHAR CHAR TIME CHAR CURRENCY INTEGER CHAR CHAR TIMEOFDAY ENUM CHAR CHAR DIARY", lines[4]);
             string[] data = lines.Where(l => l.StartsWith("DATA ")).ToArray();
             Assert.Equal(2, data.Length);
             Assert.StartsWith("DATA 1.5 \"\" \"3.25\" ", data[0]);

@@ -45,8 +45,8 @@ namespace DORVIMEX.ARSystem
 			// FIELDS "1" "7" ... \n
 			// FLD-ID 1 7 ... \n
 			// DTYPES CHAR INT ... \n
-			arxHeader.AppendFormat("CHAR-SET {0}\\n", serverCharSet);	// markup with \n on end
-			arxHeader.AppendFormat("SCHEMA \"{0}\"\\n", formName);	// markup with \n on end
+			arxHeader.AppendFormat("CHAR-SET {0}\n", serverCharSet);	// line break on end
+			arxHeader.AppendFormat("SCHEMA \"{0}\"\n", formName);	// line break on end
 			arxHeader.Append("FIELDS");
 
 			foreach (string fieldName in fieldNames)

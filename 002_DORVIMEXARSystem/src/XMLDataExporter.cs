@@ -85,7 +85,7 @@ namespace DORVIMEX.ARSystem
 			w.WriteElementString("value", "TIME");
 			w.WriteElementString("value", "DECIMAL");
 			w.WriteElementString("value", "REAL");
-			w.WriteElementString("value", "INT");
+			w.WriteElementString("value", "INTEGER");
 			w.WriteElementString("value", "ENUM");
 			w.WriteElementString("value", "ATTACH");
 			w.WriteElementString("value", "DIARY");
