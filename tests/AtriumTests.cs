@@ -28,7 +28,7 @@ namespace Tests
         [Fact]
         public void BuildsListedInstancesWithTypedValuesAndIds()
         {
-            ArrayList instances = CmdbUtil.BuildGLIResponse(Reply(11, new object[] { "ID1", "ID2" }, 12, new object[] { Instance("web", 4), Instance("db", 8) }), 11, 12);
+            ArrayList instances = CmdbUtil.BuildGLIResponse(Reply(3, new object[] { "ID1", "ID2" }, 4, new object[] { Instance("web", 4), Instance("db", 8) }), 3, 4);
             Assert.Equal(2, instances.Count);
             CmdbInstance db = (CmdbInstance)instances[1];
             Assert.Equal("ID2", db.Id);
@@ -42,7 +42,7 @@ namespace Tests
             Assert.Equal(16, db["CPUs"]);
             Assert.Equal(10, db.GetValueType("Cost"));
 
-            Assert.Empty(CmdbUtil.BuildGLIResponse(Reply(11, new object[] { "ID1" }, 12, new object[] { Instance("web", 4), Instance("db", 8) }), 11, 12));
+            Assert.Empty(CmdbUtil.BuildGLIResponse(Reply(3, new object[] { "ID1" }, 4, new object[] { Instance("web", 4), Instance("db", 8) }), 3, 4));
         }
 
         [Fact]
@@ -58,17 +58,17 @@ namespace Tests
         [Fact]
         public void BuildsClassNames()
         {
-            ArrayList names = CmdbUtil.buildGLCResponse(new object[] { new object[] { "BMC", "BMC_ComputerSystem" }, "not a class", new object[] { "Acme", "Router" } });
-            Assert.Equal(new object[] { "BMC:BMC_ComputerSystem", "Acme:Router" }, names.ToArray());
+            ArrayList names = CmdbUtil.buildGLCResponse(new object[] { new object[] { "Acme", "Acme_Server" }, "not a class", new object[] { "Acme", "Router" } });
+            Assert.Equal(new object[] { "Acme:Acme_Server", "Acme:Router" }, names.ToArray());
         }
 
         [Fact]
         public void BuildsVersions()
         {
             ArrayList versions = CmdbUtil.BuildGVResponse(Reply(4, new object[] { true, true }, 5, new object[] {
-                new object[] { "CMDB", "Atrium Core", 7u, 6u, 4u, 1u }, new object[] { "NE", "Normalization", 2u, 1u, 0u, 3u } }));
+                new object[] { "CMDB", "Inventory Core", 7u, 6u, 4u, 1u }, new object[] { "NE", "Normalization", 2u, 1u, 0u, 3u } }));
             CmdbVersionInfo core = (CmdbVersionInfo)versions[0];
-            Assert.Equal("Atrium Core", core.ApplicationName);
+            Assert.Equal("Inventory Core", core.ApplicationName);
             Assert.Equal(new uint[] { 7, 6, 4, 1 }, new[] { core.MajorVer, core.MinorVer, core.MaintenanceVer, core.PatchNum });
             Assert.Equal("NE", ((CmdbVersionInfo)versions[1]).ApplicationId);
             Assert.Empty(CmdbUtil.BuildGVResponse(Reply(4, new object[] { true }, 5, new object[0])));

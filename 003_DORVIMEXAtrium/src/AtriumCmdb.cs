@@ -463,10 +463,8 @@ namespace DORVIMEX.Atrium {
 
 			ArrayList result = new ArrayList();
 
-			// Ids are read from reply element 11 and data from element 12, always. The
-			// instanceIdsAt and dataAt parameters are not read.
-			object[] instIdsArr = (object[])Util.GetAt(rawData, new int[]{11});
-			object[] instDataArr = (object[])Util.GetAt(rawData, new int[]{12});
+			object[] instIdsArr = (object[])Util.GetAt(rawData, new int[]{instanceIdsAt});
+			object[] instDataArr = (object[])Util.GetAt(rawData, new int[]{dataAt});
 
 			// Ids and data are paired by position, so both arrays must exist and have equal
 			// length. Otherwise the result is an empty list, not an error.
