@@ -48,7 +48,7 @@ namespace DORVIMEX.ARSystem
 			w.WriteStartDocument();
 			w.WriteStartElement("arsystem_xml_report");
 			
-			// For the remedy model information
+			// For the model information
 
 			w.WriteStartElement("xform");
 			w.WriteAttributeString("id",formName);
@@ -187,7 +187,7 @@ namespace DORVIMEX.ARSystem
 			
 			w.WriteStartElement("instance");
 
-			// For the remedy field information
+			// For the field information
 
 			w.WriteStartElement("field-info");
 			foreach (string fieldName in fieldNames)
