@@ -168,7 +168,7 @@ namespace RazorTemplateEngine
 
             //初始化contextBody
             ExecuteContext context = new ExecuteContext();
-            context.tempData = this.TemplateData;
+            context.tempData = this.TemplateData ?? new TemplateDataDictionary();
             context.ChildBody = null;
             //Razor模板的父亲目录
             context.srcTemplatePath = new FileInfo(this.OriginalTemplatePath).DirectoryName;
@@ -522,14 +522,18 @@ namespace RazorTemplateEngine
             //Get the definition namespace from the app.config
             try
             {
-                // GetSection returns null, without throwing, when the section is absent. Only a
-                // malformed section reaches the catch, and its details are replaced by a generic
-                // message.
+                // GetSection returns null, without throwing, when the section is absent; then no
+                // namespace is imported. Only a malformed section reaches the catch, and its
+                // details are replaced by a generic message.
                 config = (ImportNamespaceResolver)ConfigurationManager.GetSection("RazorTemplateEngineImportNamespace");
             }
             catch
             {
                 throw new ConfigurationErrorsException("Missing configuration!");
+            }
+            if (config == null)
+            {
+                yield break;
             }
 
             foreach (Namespace ns in config.ImportNamespaces)
@@ -691,10 +695,11 @@ namespace RazorTemplateEngine
             DynamicAssembly result = null;
             bool hasCached = false;
             TemplatePathResolver pathResolver = new TemplatePathResolver(_innerexecuteContext.srcTemplatePath);
-            // The cache is keyed by the path string exactly as given. A relative path and an
-            // absolute path to the same file therefore get separate entries and are compiled
-            // separately.
-            if (_innerCache != null && _innerCache.TryGetValue(templatePath, out result) && result != null)
+            // The cache is keyed by the full path of the file the path resolves to, so the same
+            // relative layout name in another template's folder gets an entry of its own.
+            FileInfo resolvedFile = pathResolver.GetFileInfo(templatePath);
+            string cacheKey = resolvedFile != null ? resolvedFile.FullName : templatePath;
+            if (_innerCache != null && _innerCache.TryGetValue(cacheKey, out result) && result != null)
             {
                 FileInfo fileInfo = pathResolver.GetFileInfo(templatePath);
                 if (fileInfo == null)
@@ -732,11 +737,11 @@ namespace RazorTemplateEngine
             // would throw on the duplicate key.
             if (hasCached)
             {
-                _innerCache[templatePath] = new DynamicAssembly { Target = results.CompiledAssembly, LastWriteTime = DateTime.Now };
+                _innerCache[cacheKey] = new DynamicAssembly { Target = results.CompiledAssembly, LastWriteTime = DateTime.Now };
             }
             else
             {
-                _innerCache.Add(templatePath, new DynamicAssembly { Target = results.CompiledAssembly, LastWriteTime = DateTime.Now });
+                _innerCache.Add(cacheKey, new DynamicAssembly { Target = results.CompiledAssembly, LastWriteTime = DateTime.Now });
             }
 
             return results.CompiledAssembly;
