@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Globalization;
+using System.Threading;
 using DORVIMEX.ARSystem;
 using DORVIMEX.Atrium;
 using Xunit;
@@ -38,9 +40,21 @@ namespace Tests
             Assert.Equal(new DateTime(1970, 1, 2), db["Seen"]);
             Assert.Equal(new[] { 4, 2, 6, 7 }, new[] { db.GetValueType("Name"), db.GetValueType("CPUs"), db.GetValueType("Status"), db.GetValueType("Seen") });
             db["CPUs"] = 16;
-            db.Add("Cost", 12.5m);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                db.Add("Cost", 12.5m);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             Assert.Equal(16, db["CPUs"]);
+            Assert.Equal(12.5m, db["Cost"]);
             Assert.Equal(10, db.GetValueType("Cost"));
+            Assert.True(db.ContainsValue(16));
+            Assert.True(db.ContainsValue(new string("db".ToCharArray())));
 
             Assert.Empty(CmdbUtil.BuildGLIResponse(Reply(3, new object[] { "ID1" }, 4, new object[] { Instance("web", 4), Instance("db", 8) }), 3, 4));
         }

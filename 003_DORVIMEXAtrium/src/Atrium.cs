@@ -670,7 +670,7 @@ namespace DORVIMEX.Atrium
             // passed through as is. Anything else is wrapped, and a decimal is sent as its string
             // form, e.g. 12.50m becomes the pair {Decimal, "12.50"}.
             if (!(val is Array)) //Optimizing serialization
-                val = (new object[] { arType, (arType == (int)ARDataType.Decimal) ? val.ToString() : val });
+                val = (new object[] { arType, (arType == (int)ARDataType.Decimal) ? Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture) : val });
             // Stores the value in unwrapped form; enum is flagged separately so the unwrap treats
             // it as an enumeration rather than a plain integer.
             Dictionary[attributeName] = DORVIMEX.ARSystem.Util.ConvertFromARValue((object[])val, false, arType == (int)ARDataType.Enum);
@@ -730,11 +730,11 @@ namespace DORVIMEX.Atrium
         /// </returns>
         public virtual bool ContainsValue(object value)
         {
-            // Compares references only, so an equal but separate boxed value or string instance is
-            // not found.
+            // Compares with Object.Equals, so an equal but separate boxed value or string instance
+            // is found.
             foreach (Object obj in Dictionary.Values)
             {
-                if (obj == value)
+                if (Object.Equals(obj, value))
                     return true;
             }
             return false;
