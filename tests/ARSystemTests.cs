@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using DORVIMEX.ARSystem;
 using Xunit;
 
@@ -266,6 +268,29 @@ namespace Tests
 
             var time = new TimeOfDayValue(13, 5, 7) { Minutes = 45 };
             Assert.Equal("1:45:07 PM", time.ToString());
+            Assert.Equal("1:05:07 PM", new TimeOfDayValue(13, 5, 7).ToString());
+        }
+
+        [Fact]
+        public void FieldValueListFindsEqualValuesAndKeepsDecimalsInAnyCulture()
+        {
+            var values = new FieldValueList();
+            values.Add(Ticket.Priority, 3);
+            values.Add(Ticket.ShortDescription, "Printer");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                values.Add(Ticket.Cost, 12.5m);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(12.5m, values[Ticket.Cost]);
+            Assert.True(values.ContainsValue(3));
+            Assert.True(values.ContainsValue(new string("Printer".ToCharArray())));
+            Assert.False(values.ContainsValue(4));
         }
     }
 

@@ -598,9 +598,8 @@ namespace DORVIMEX.ARSystem
             // escaped, so quoting sees the real line breaks.
             string val = ((DiaryList)obj).Encode();
             val = Util.QuoteStringForCSV(val);
-            // Only LF is replaced. A CR that comes before it stays, so a CRLF pair comes out as CR
-            // followed by the literal text \r\n.
-            val = val.Replace("\n", @"\r\n");
+            // A CRLF pair and a lone LF both come out as the literal text \r\n.
+            val = val.Replace("\r\n", "\n").Replace("\n", @"\r\n");
             return val;
         }
     }

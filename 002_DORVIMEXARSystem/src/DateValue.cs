@@ -8,9 +8,9 @@ namespace DORVIMEX.ARSystem
 		int day;
 		public DateValue(int year, int month, int day)
 		{
-			// Year 0 is rejected and the lowest year accepted is -4712, so -4713 itself fails. Day
-			// is only checked against 31, so 2023-02-31 is accepted.
-			if (year <= -4713 || year == 0 || year > 9999 ||
+			// Year 0 is rejected and the lowest year accepted is -4713. Day is only checked
+			// against 31, so 2023-02-31 is accepted.
+			if (year < -4713 || year == 0 || year > 9999 ||
 				month <= 0 || month > 12 || day <= 0 || day > 31)
 			{
 				throw new ARException(String.Format(

@@ -122,9 +122,8 @@ namespace DORVIMEX.ARSystem
 			foreach (DiaryEntry diaryEntry in this)
 			{
 				unixSecs = diaryEntry.Time - epoch;
-				// TotalSeconds is a double, so a time with fractional seconds writes a fraction
-				// that Decode's unsigned integer parse rejects.
-				encoded += unixSecs.TotalSeconds;
+				// Whole seconds only, as Decode's unsigned integer parse expects.
+				encoded += (uint)unixSecs.TotalSeconds;
 				// Fields are separated by \x04 and entries ended by \x03, so each entry carries a
 				// trailing terminator.
 				encoded += '\x04';

@@ -69,7 +69,7 @@ namespace DORVIMEX.ARSystem
             // An Array is taken as a raw pair already; any other value is wrapped as {type,
             // value}, with type 10 sent as its string form. Field 15 and type 6 are passed as
             // flags to the converter.
-            Dictionary[fieldId] = Util.ConvertFromARValue((object[])(val is Array? val : new object[] { arType, (arType == 10)? val.ToString() : val }), fieldId == 15, arType == 6);
+            Dictionary[fieldId] = Util.ConvertFromARValue((object[])(val is Array? val : new object[] { arType, (arType == 10)? Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture) : val }), fieldId == 15, arType == 6);
         }
 
         public void Add(uint fieldId, object val) 
@@ -95,10 +95,9 @@ namespace DORVIMEX.ARSystem
         }
         public virtual bool ContainsValue(object value) 
         {
-            // Compares references, so a value that is equal but held in a different instance is
-            // not matched.
+            // Compares with Object.Equals, so an equal value held in a different instance matches.
             foreach (object o in Dictionary.Values) {
-                if (o == value)
+                if (Object.Equals(o, value))
                     return true;
             }
             return false;

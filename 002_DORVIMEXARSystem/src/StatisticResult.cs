@@ -48,9 +48,8 @@ namespace DORVIMEX.ARSystem
 			string grBy = sb.ToString();
 			if(grBy.EndsWith(groupSeparator))
 			{
-				// Drops the trailing separator; TrimEnd would also drop commas that end the last
-				// value itself.
-				grBy = grBy.TrimEnd (groupSeparator.ToCharArray());
+				// Drops only the trailing separator, so commas that end the last value itself stay.
+				grBy = grBy.Substring (0, grBy.Length - groupSeparator.Length);
 			}
 			// Example: groups "Open" and 3 with value 12 give "Open,3 : 12"; with no groups only
 			// "12".

@@ -131,9 +131,8 @@ namespace DORVIMEX.ARSystem {
 				{
 					// Example: 1970-01-01 00:01:40 with user "a" encodes as "100\x004a\x003".
 					TimeSpan ts = item.Time - Jan1900;
-					// TotalSeconds is a double, so a time with fractional seconds is written with
-					// a decimal part.
-					encoded += ts.TotalSeconds;
+					// Whole seconds only, as Decode's unsigned integer parse expects.
+					encoded += (uint)ts.TotalSeconds;
 					encoded += '\x004';
 					encoded += item.User;
 				}

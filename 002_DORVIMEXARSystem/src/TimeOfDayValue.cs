@@ -101,7 +101,7 @@ namespace DORVIMEX.ARSystem
 		/// </summary>
 		public override string ToString()
 		{
-			return string.Format ("{0}:{5}{1}:{4}{2} {3}",
+			return string.Format ("{0}:{1}{5}:{4}{2} {3}",
 									(data.Hours > 12 ? data.Hours % 12 : data.Hours), 
 									(data.Minutes < 10 ? "0" : ""),
 									data.Seconds,
