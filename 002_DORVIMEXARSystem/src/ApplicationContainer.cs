@@ -199,6 +199,8 @@ namespace DORVIMEX.ARSystem
 
 							this._formDataList.Add(new ApplicationFormData(formsFormName, reportFilter, Util.SplitIntoIntArray(reportOverlayMatch), reportOverlayBehavior));
 							reportFormFlag = false;
+							reportOverlayMatch = "";
+							reportOverlayBehavior = 0;
 						}
 						break;
 					case (int)ARServerDefs.AR_PACK_OBJ_TYPE.AR_PACKING_OBJ_VIEW:
@@ -230,7 +232,10 @@ namespace DORVIMEX.ARSystem
 						}
 						break;
 					case (int)ARServerDefs.AR_PACK_OBJ_TYPE.AR_PACKING_OBJ_FILE:
-						this._supportFiles.Add(new ApplicationSupportFile(extRef.Description, (ByteList)(extRef.Value)));
+						// A FILE entry without a value is the section indicator SaveRefs writes
+						// before the files, not a file.
+						if (extRef.Value != DBNull.Value)
+							this._supportFiles.Add(new ApplicationSupportFile(extRef.Description, (ByteList)(extRef.Value)));
 						break;
 					case (int)ARServerDefs.AR_PACK_OBJ_TYPE.AR_PACKING_OBJ_APP_REPORT_QUALIFICATION:
 						reportFormFlag = true;
@@ -256,13 +261,15 @@ namespace DORVIMEX.ARSystem
 		}
 
 		/// <summary>
-		/// Writes the current members into references. Flags become 0 or 1 to match the == 1 test
-		/// in LoadRefs. Empty strings and null images are left out, so a later load falls back to
-		/// the Initialize defaults.
+		/// Rebuilds the references from the current members, so saving again writes no entry
+		/// twice. Flags become 0 or 1 to match the == 1 test in LoadRefs. Empty strings and null
+		/// images are left out, so a later load falls back to the Initialize defaults.
 		/// </summary>
 		internal void SaveRefs(Server server)
 		{
 			MembersModified = new BitVector32(MembersModified.Data | (int)ContainerMembersModifiedBitVector32.ContainerRefsModifiedBitVector32);
+
+			this._references.Clear();
 
 			// Section indicators are added only for lists that have entries.
 			if (this.Forms.Count > 0)
@@ -403,6 +410,9 @@ namespace DORVIMEX.ARSystem
 				extRef = new ExternalReference((int)ARServerDefs.AR_PACK_OBJ_TYPE.AR_PACKING_OBJ_APP_REPORT_OVERLAID_BEHAVIOR);
 				extRef.Value = item.ImportOption;
 				AddItem(extRef);
+
+				// LoadRefs adds the report data when it reaches this FORM entry.
+				AddItem(new Reference((int)ARServerDefs.AR_PACK_OBJ_TYPE.AR_PACKING_OBJ_FORM, item.Form));
 			}
 		}
 
@@ -514,8 +524,8 @@ namespace DORVIMEX.ARSystem
 
 		/// <summary>
 		/// Finds the FORM reference by name and removes it together with the entry before it and
-		/// the entry after it, which are the indicator and VIEW of the three-entry layout. When
-		/// nothing matches, the references are left unchanged.
+		/// the entry after it, which are the indicator and VIEW of the three-entry layout, where the
+		/// list has such entries. When nothing matches, the references are left unchanged.
 		/// </summary>
 		public void RemoveForm(string formName)
 		{
@@ -524,9 +534,10 @@ namespace DORVIMEX.ARSystem
 
 			int index = References.IndexOf(formRef);
 
-			if(index >= 0 && index < References.Count)
+			if(index >= 0)
 			{
-				_references.RemoveRange(index - 1, 3);
+				int start = Math.Max(index - 1, 0);
+				_references.RemoveRange(start, Math.Min(index + 2, _references.Count) - start);
 			}
 		}
 
