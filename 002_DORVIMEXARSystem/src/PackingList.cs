@@ -34,7 +34,7 @@ namespace DORVIMEX.ARSystem
 		/// <summary>
 		/// Indicator entries set the type for the container references that follow. A container
 		/// entry takes the type of the most recent indicator, or Unknown if none came before it.
-		/// Container entries with empty names are skipped.
+		/// A container entry with an empty name is the indicator for plain containers.
 		/// </summary>
 		internal void LoadRefs(Server server)
 		{
@@ -62,6 +62,8 @@ namespace DORVIMEX.ARSystem
 					case (int)PackingListItem.ObjectType.Container:
 						if (((Reference)this._references[i]).Name != null && ((Reference)this._references[i]).Name.Length > 0)
 							this._items.Add(new PackingListItem(objType, ((Reference)this._references[i]).Name));
+						else
+							objType = PackingListItem.ObjectType.Container;
 						break;
 					case (int)PackingListItem.ObjectType.DistributedMapping:
 					case (int)PackingListItem.ObjectType.DistributedPool:
@@ -104,6 +106,7 @@ namespace DORVIMEX.ARSystem
 			{
 				if (item.Type == PackingListItem.ObjectType.ActLinkGuide ||
 					item.Type == PackingListItem.ObjectType.Application ||
+					item.Type == PackingListItem.ObjectType.Container ||
 					item.Type == PackingListItem.ObjectType.FilterGuide ||
 					item.Type == PackingListItem.ObjectType.PackingList ||
 					item.Type == PackingListItem.ObjectType.WebService)
@@ -142,6 +145,10 @@ namespace DORVIMEX.ARSystem
 			else if (typ == _appIndicator.ReferenceType)
 			{
 				offset = _references.IndexOf(_appIndicator);
+			}
+			else if (typ == _conIndicator.ReferenceType)
+			{
+				offset = _references.IndexOf(_conIndicator);
 			}
 			else if (typ == _filterGuideIndicator.ReferenceType)
 			{
