@@ -39,10 +39,10 @@ namespace DORVIMEX.ARSystem
             Enable = Convert.ToInt32(Util.GetAt(rawData, new int[]{0}))!=0;
             ArchiveType = Convert.ToUInt32(Util.GetAt(rawData, new int[] { 1 }));
             FormName = DirectoryPath = "";
-            // When bit 1, 4 or 8 is set, slot 2 holds a form name, otherwise a directory path. For
-            // example, type 2 gives a path and type 5 gives a form name. The field that is not
-            // used stays empty.
-            if ((ArchiveType & 1u) != 0 || (ArchiveType & 4u) != 0 || (ArchiveType & 8u) != 0)
+            // When bit 1 (archive to a form) is set, slot 2 holds a form name, otherwise a directory
+            // path. For example, type 1 gives a form name and type 4 or 8 (XML or ARX file) gives a
+            // path. The field that is not used stays empty.
+            if ((ArchiveType & 1u) != 0)
             {
                 FormName = (string)Util.GetAt(rawData, new int[] { 2 });
             }
@@ -74,7 +74,7 @@ namespace DORVIMEX.ARSystem
             result[1] = ARTypeMgr.Instance.toVariant(archiveInfo.ArchiveType);
             // Uses the same bit test as the constructor, so the form name or the directory path is
             // written back into slot 2.
-            if ((archiveInfo.ArchiveType & 1u) != 0 || (archiveInfo.ArchiveType & 4u) != 0 || (archiveInfo.ArchiveType & 8u) != 0)
+            if ((archiveInfo.ArchiveType & 1u) != 0)
             {
                 result[2] = ARTypeMgr.Instance.toVariant(archiveInfo.FormName);
             }
