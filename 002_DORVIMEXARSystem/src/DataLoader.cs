@@ -58,8 +58,8 @@ namespace DORVIMEX.ARSystem
 			Assembly resourceAssembly = Assembly.GetAssembly(typeof(ARControlStruct));
 
 			resourceAssembly.GetManifestResourceNames();
-			// GetManifestResourceStream returns null when the name is not found, and the
-			// StreamReader constructor then throws outside the try block.
+			// GetManifestResourceStream returns null when the name is not found; the StreamReader
+			// constructor then throws inside the try block, and no data line is loaded.
 			Stream dataResourceStream = resourceAssembly.GetManifestResourceStream(_dataFileName);
 
 			if (_beginLoadingEH != null)
@@ -98,7 +98,8 @@ namespace DORVIMEX.ARSystem
 			}
 
 			// do before closing
-			dataResourceStream.Close();
+			if (dataResourceStream != null)
+				dataResourceStream.Close();
 		
 			// do after file is closed
 			if (_afterLoadedEH != null)
@@ -187,9 +188,18 @@ namespace DORVIMEX.ARSystem
 		{
 			// make sorting
 			TupleDataLoader dl = (TupleDataLoader)sender;
-			// Sort compares the ArrayList rows through IComparable, which ArrayList does not
-			// implement, so it throws once there are two or more rows.
-			dl._tuples.Sort();
+			// Rows are ArrayLists, which do not compare, so they are sorted by their first part,
+			// the key column, as the lines of ArrayListDataLoader are sorted.
+			dl._tuples.Sort(new KeyComparer());
+		}
+
+		// Compares two rows by their first parts with the default comparison.
+		private class KeyComparer : IComparer
+		{
+			public int Compare(object x, object y)
+			{
+				return Comparer.Default.Compare(((ArrayList)x)[0], ((ArrayList)y)[0]);
+			}
 		}
 
 
