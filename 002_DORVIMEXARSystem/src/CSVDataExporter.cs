@@ -97,7 +97,7 @@ namespace DORVIMEX.ARSystem
 						filePathName = Path.Combine(attachValAbsFolder, filePathName);
 						server.GetEntryBLOB(formName, entry.EntryId,
 							field.Id, filePathName);
-						ExportAttachmentValueEventArgs e = new ExportAttachmentValueEventArgs(numExported, 
+						ExportAttachmentValueEventArgs e = new ExportAttachmentValueEventArgs(numExported + numFailed + numSkipped, 
 							entry, field.Id, attachValAbsFolder, shortfn);
 						OnExportAttachmentValueEvent(e);
 							

@@ -457,11 +457,13 @@ namespace DORVIMEX.ARSystem
             string attachValAbsFolder, string attachValRelFolder,
             ref bool hasAttachVal, ref int attachValCount, ref uint numExported, ref uint numFailed, ref uint numSkipped)
         {        
+            // The record number counts the entries exported, failed or skipped so far, so each
+            // entry gets its own number in every event about it.
+            uint recordNumber = numExported + numFailed + numSkipped;
+
             if (null != ExportRecordBeginEvent)
             {
-                // RecordNumber is the count exported so far, so skipped and failed entries do not
-                // advance it and the next record reuses that number.
-                ExportRecordBeginArgs ea = new ExportRecordBeginArgs(numExported, entry);
+                ExportRecordBeginArgs ea = new ExportRecordBeginArgs(recordNumber, entry);
                 ExportRecordBeginEvent (ea);
             
                 // Skip is checked before stop, so a handler that sets both gets a skip and the
@@ -485,15 +487,18 @@ namespace DORVIMEX.ARSystem
                     attachValAbsFolder, attachValRelFolder,
                     ref hasAttachVal, ref attachValCount, ref numExported, ref numFailed, ref numSkipped);
 
+                // A WriteRecord that skips the entry has counted it in numSkipped already, so it
+                // is not counted as exported too.
+                if (numExported + numFailed + numSkipped != recordNumber)
+                    return -1;
+
                 // Counted here only when WriteRecord returns normally; an exception jumps to the
                 // failure path with numExported unchanged.
                 ++numExported;
                 
                 if (null != ExportRecordEndEvent)
                 {
-                    // numExported was already incremented, so the end event sees this record one
-                    // higher than its begin event did.
-                    ExportRecordEndArgs ea = new ExportRecordEndArgs(numExported, entry);
+                    ExportRecordEndArgs ea = new ExportRecordEndArgs(recordNumber, entry);
                     ExportRecordEndEvent (ea);
                     
                     // Stopping here comes after the record was written and counted as exported.
@@ -509,8 +514,7 @@ namespace DORVIMEX.ARSystem
                 
                 if (null != ExportRecordFailedEvent)
                 {
-                    // numExported - 1 is unsigned arithmetic.
-                    ExportRecordFailedArgs ea = new ExportRecordFailedArgs(numExported - 1, entry, numFailed, ae);
+                    ExportRecordFailedArgs ea = new ExportRecordFailedArgs(recordNumber, entry, numFailed, ae);
                     ExportRecordFailedEvent (ea);
                 
                     if (ea.StopExport)
