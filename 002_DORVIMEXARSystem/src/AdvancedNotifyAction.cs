@@ -46,12 +46,13 @@ public class AdvancedNotifyAction : NotifyAction
     public AdvancedNotifyAction() : base() {}
 
     /// <summary>
-    /// The base NotifyAction fields are left at their defaults here, because the parameterless base
-    /// constructor runs. Slots 0 to 8 must hold strings or null, and slots 9 to 11 must hold boxed
-    /// uints, or the casts throw.
+    /// The base NotifyAction fields are read from rawData by the base constructor, the advanced
+    /// fields from the advanced struct at index 10. Its slots 0 to 8 must hold strings or null,
+    /// and slots 9 to 11 must hold boxed uints, or the casts throw.
     /// </summary>
-    internal AdvancedNotifyAction(object[] rawData, Server server)
+    internal AdvancedNotifyAction(object[] rawData, Server server) : base(rawData, server)
     {
+        rawData = (object[])Util.GetAt(rawData,10);
         this.From                       = (string)Util.GetAt(rawData,0);
         this.ReplyTo                    = (string)Util.GetAt(rawData,1);
         this.Cc                         = (string)Util.GetAt(rawData,2);

@@ -11,12 +11,6 @@ namespace DORVIMEX.ARSystem
 	[ProgIdAttribute("DORVIMEX.ARSystem.ListMenu")]
 	public class ListMenu : Menu
 	{
-		/// <summary>
-		/// Offset 0 of the menu content member.
-		/// </summary>
-		[ARStructMemTypeInfo(Name="content", Offset=0)]
-		ArrayList _content;
-
 		public ListMenu()
 		{}
 
@@ -33,14 +27,14 @@ namespace DORVIMEX.ARSystem
 		}
 
 		/// <summary>
-		/// A list of Menu entries.
+		/// A list of Menu entries, kept in the base Menu so that both references see them.
 		/// </summary>
 		public ArrayList Content {
 			get {
-				return _content;
+				return base.Content;
 			}
 			set {
-				_content = value;
+				base.Content = value;
 			}
 		}
 	}

@@ -64,10 +64,10 @@ public class NotifyAction : Action
     internal new static NotifyAction createInstance(object[] rawData, Server server)
     {
     // look for the Advance Notify structure
-    if(rawData.Length == 10 && rawData[10] != null)
+    if(Util.GetAt(rawData,10) != null)
     {
         // The advanced subclass is built from the same rawData that NotifyAction reads. Its own
-        // constructor then reads indexes 0 to 11 as the advanced fields.
+        // constructor then reads indexes 0 to 11 of the advanced struct at index 10.
         return new AdvancedNotifyAction(rawData,server);
     }
     else
