@@ -243,20 +243,20 @@ namespace DORVIMEX.ARSystem
 				}
 			}
 
-			// Input pairs are converted against the secondary server. Unlike the constructor, the
-			// local and remote forms are not swapped here.
+			// Input pairs are converted against the secondary server with the local and remote
+			// forms swapped, as the constructor reads them.
 			variant[4] = Util.ConvertToARFieldAssignmentList(action.InputValueFieldPairs,
 																	server.Session.GetServer(server.Session.SecondaryServerName),
-																	server.Session.CurrentLocalForm,
 																	server.Session.CurrentRemoteForm,
+																	server.Session.CurrentLocalForm,
 																	false, // byLikeIds option is only for filters
 																	false); // isSetToDefaults option is only for filters
 
-			// Output pairs use the primary server and the unresolved FormName, not the resolved
-			// remote form.
+			// Output pairs use the same secondary server with the forms in their normal order, as
+			// the constructor reads them.
 			variant[5] = Util.ConvertToARFieldAssignmentList(action.OutputValueFieldPairs,
-																	server.Session.GetServer(server.Session.PrimaryServerName),
-																	action.FormName,
+																	server.Session.GetServer(server.Session.SecondaryServerName),
+																	server.Session.CurrentLocalForm,
 																	server.Session.CurrentRemoteForm,
 																	false, // byLikeIds option is only for filters
 																	false); // isSetToDefaults option is only for filters
