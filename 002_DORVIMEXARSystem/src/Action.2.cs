@@ -293,9 +293,12 @@ namespace DORVIMEX.ARSystem
 		public void SetValue(string name, System.IO.Stream stream)
 		{
 			// The buffer is sized from Length, so the stream must support Length. Reading starts
-			// at the stream's current position.
-			byte[] buffer = new byte[stream.Length];
-			stream.Read(buffer, 0, (int)(stream.Length));
+			// at the stream's current position and goes on until the end, as Read may return
+			// fewer bytes than asked for.
+			byte[] buffer = new byte[stream.Length - stream.Position];
+			int count, read = 0;
+			while (read < buffer.Length && (count = stream.Read(buffer, read, buffer.Length - read)) > 0)
+				read += count;
 			SetValue(name, buffer);			
 		}
 
@@ -816,13 +819,15 @@ namespace DORVIMEX.ARSystem
 			// Both change flags are required by the builder but are not used afterwards.
 			bool isDbChanged, isChanged;
 			ServerName = (string)Util.GetAt(rawData, 0);
+			SampleServer = (string) Util.GetAt(rawData, 6);
 			string secondaryServer = server.Session.SecondaryServerName;
 			// The secondary server name is rewritten before the field pairs are built, because the
 			// input pairs look up their server by this name. A name wrapped in "$" is replaced by
-			// the sample server name. "@" or a name ending in "*" maps to the primary server.
+			// the sample server name. "@" or a name ending in "*" (also as the sample server name)
+			// maps to the primary server.
 			if (secondaryServer != null && secondaryServer.StartsWith("$") && secondaryServer.EndsWith("$"))
-				server.Session.SecondaryServerName = SampleServer;
-			else if (secondaryServer != null)
+				server.Session.SecondaryServerName = secondaryServer = SampleServer;
+			if (secondaryServer != null)
 			{
 				if (secondaryServer.Equals("@") || secondaryServer.EndsWith("*"))
 					server.Session.SecondaryServerName = server.Session.PrimaryServerName;
@@ -834,7 +839,6 @@ namespace DORVIMEX.ARSystem
 			// order. The output pairs below use this server with the two forms swapped.
 			InputValueFieldPairs = Util.BuildFieldAssignmentList(Util.GetAt(rawData, 4), server.Session.GetServer(server.Session.SecondaryServerName), server.Session.CurrentRemoteForm, server.Session.CurrentLocalForm, out isDbChanged, out isChanged);
 			OutputValueFieldPairs = Util.BuildFieldAssignmentList(Util.GetAt(rawData, 5), server, server.Session.CurrentLocalForm, server.Session.CurrentRemoteForm, out isDbChanged, out isChanged);
-			SampleServer = (string) Util.GetAt(rawData, 6);
 			SampleGuide = (string) Util.GetAt(rawData, 7);
 		}
 

@@ -58,10 +58,10 @@ namespace DORVIMEX.ARSystem {
 		  {			  
             server.Session.SecondaryServerName  = SampleServer;
 	      }//$server$
-	      else if(server.Session.SecondaryServerName != null)
+	      if(server.Session.SecondaryServerName != null)
 		  {		  			  
-		  	  // "@" or a name ending in "*" means the current server, so the primary server name
-		  	  // is used instead.
+		  	  // "@" or a name ending in "*" (also as the sample server name) means the current
+		  	  // server, so the primary server name is used instead.
 		  	  if(server.Session.SecondaryServerName.Equals("@") || server.Session.SecondaryServerName.EndsWith("*"))
 		  	  {
 		  		server.Session.SecondaryServerName = server.Session.PrimaryServerName;
