@@ -11,6 +11,12 @@ namespace DORVIMEX.ARSystem
 	[ProgIdAttribute("DORVIMEX.ARSystem.ListMenu")]
 	public class ListMenu : Menu
 	{
+		/// <summary>
+		/// Offset 0 of the menu content member.
+		/// </summary>
+		[ARStructMemTypeInfo(Name="content", Offset=0)]
+		ArrayList _content;
+
 		public ListMenu()
 		{}
 
