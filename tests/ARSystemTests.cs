@@ -315,4 +315,27 @@ namespace Tests
                 + "Admin Tool: open form \"BE:Tickets\" on server localhost" + Environment.NewLine, output.ToString());
         }
     }
+
+    public class GuideTests
+    {
+        [Fact]
+        public void RemovingAnItemMarksTheReferencesModified()
+        {
+            var activeLinkGuide = new ActiveLinkGuide();
+            activeLinkGuide.AddItem(-1, new ActiveLinkGuideItem("BE:Open"));
+            activeLinkGuide.AddItem(-1, new ActiveLinkGuideItem("Start", true));
+            activeLinkGuide.MembersModified = new System.Collections.Specialized.BitVector32(0);
+            activeLinkGuide.RemoveAt(0);
+            Assert.Equal((int)Container.MemberFlags.Referecences, activeLinkGuide.MembersModifiedAsInt);
+            Assert.Single(activeLinkGuide.Items);
+
+            var filterGuide = new FilterGuide();
+            filterGuide.AddItem(-1, new FilterGuideItem("BE:Check"));
+            filterGuide.AddItem(-1, new FilterGuideItem("Start", true));
+            filterGuide.MembersModified = new System.Collections.Specialized.BitVector32(0);
+            filterGuide.RemoveAt(1);
+            Assert.Equal((int)Container.MemberFlags.Referecences, filterGuide.MembersModifiedAsInt);
+            Assert.Equal("BE:Check", ((FilterGuideItem)Assert.Single(filterGuide.Items)).Value);
+        }
+    }
 }

@@ -111,8 +111,8 @@ namespace DORVIMEX.ARSystem
         /// </summary>
         /// 
         public void RemoveAt(int index) {
-            // Does not set the modified flag, and it throws ArgumentOutOfRangeException for a bad
-            // index.
+            // Sets the modified flag, and it throws ArgumentOutOfRangeException for a bad index.
+            this.MembersModified = new BitVector32(this.MembersModified.Data | (int)MemberFlags.Referecences);
             this._references.RemoveAt(index);
         }
         
@@ -140,11 +140,18 @@ namespace DORVIMEX.ARSystem
             }            
             set {
                 this.MembersModified = new BitVector32(this.MembersModified.Data | (int)MemberFlags.Referecences);
-                // The list is cleared first, so a duplicate label in value throws partway through
-                // and leaves the guide partly filled.
+                // The list is cleared first, so a duplicate label in value throws partway through;
+                // the earlier contents are then put back.
+                ArrayList previous = (ArrayList)this._references.Clone();
                 this._references.Clear();
-                foreach (ActiveLinkGuideItem item in value) {
-                    this.AddItem(-1, item);
+                try {
+                    foreach (ActiveLinkGuideItem item in value) {
+                        this.AddItem(-1, item);
+                    }
+                } catch {
+                    this._references.Clear();
+                    this._references.AddRange(previous);
+                    throw;
                 }
             }
         }

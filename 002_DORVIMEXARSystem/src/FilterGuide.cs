@@ -53,6 +53,7 @@ namespace DORVIMEX.ARSystem { using System; using System.Runtime.InteropServices
 
 		public void RemoveAt(int index) 
 		{
+			this.MembersModified = new BitVector32(this.MembersModified.Data | (int)ContainerMembersModifiedBitVector32.ContainerRefsModifiedBitVector32);
 			this._references.RemoveAt(index);
 		}
 
@@ -79,12 +80,22 @@ namespace DORVIMEX.ARSystem { using System; using System.Runtime.InteropServices
 			set
 			{
 				// Clears the list, then appends the items in order. A duplicate label throws
-				// partway through and leaves the earlier items in place.
+				// partway through and puts the earlier contents back.
 				MembersModified = new BitVector32(MembersModified.Data | (int)ContainerMembersModifiedBitVector32.ContainerRefsModifiedBitVector32);
+				ArrayList previous = (ArrayList)this._references.Clone();
 				this._references.Clear();
-				foreach(FilterGuideItem item in value)
+				try
 				{
-					AddItem(-1, item);
+					foreach(FilterGuideItem item in value)
+					{
+						AddItem(-1, item);
+					}
+				}
+				catch
+				{
+					this._references.Clear();
+					this._references.AddRange(previous);
+					throw;
 				}
 			}
 		}
