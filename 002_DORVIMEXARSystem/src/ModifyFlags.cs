@@ -20,18 +20,18 @@ namespace DORVIMEX.ARSystem
 			_flags = new BitArray(length, defaultValue);
 		}
 
-		bool Get(int index) {
+		protected bool Get(int index) {
 			return _flags[index];
 		}
 
-		void Set(int index, bool val) {
+		protected void Set(int index, bool val) {
 			_flags[index] = val;
 		}
 
 		/// <summary>
 		/// Sets each bit in turn; a zero-length array leaves nothing to change.
 		/// </summary>
-		void SetAll(bool val) {
+		protected void SetAll(bool val) {
 			for(int i = 0, cnt = _flags.Length; i < cnt; i++) _flags[i] = val;
 		}
 	}
