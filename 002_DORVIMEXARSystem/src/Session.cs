@@ -144,10 +144,13 @@ namespace DORVIMEX.ARSystem
 				Boolean isCustomizer;
 				server.VerifyUser(out isAdmin, out isSubadmin, out isCustomizer);
 				
-				// The check runs after login, so a rejected non-admin server has still been logged
-				// in but is not added to the session.
+				// The check runs after login, so a rejected non-admin server is logged out again
+				// and not added to the session.
 				if (ensureAdmin && !isAdmin)
+				{
+					server.Logout();
 					throw(new System.Exception("Not an administrator. Excepted Administrator user account."));
+				}
 
 				AddServer(server);				
 			}
@@ -185,9 +188,16 @@ namespace DORVIMEX.ARSystem
 			
 			if (instancekey.Equals(this._primaryServerName))
 			{
-				// The primary is not reassigned; until a server is added to an empty session,
-				// lookups by primary name return null.
+				// A server still connected becomes the primary, as the first one does in AddServer;
+				// with none left the next server added does.
 				this._primaryServerName = null;	// may be a new one later!
+				foreach (Server remaining in m_servers.Values)
+				{
+					_primaryServerName = MakeServerName( remaining.ServerName, remaining.ServerPort );
+					_userName = remaining.User;
+					_password = remaining.Password;
+					break;
+				}
 			}
 		}
 
@@ -263,10 +273,9 @@ namespace DORVIMEX.ARSystem
 		/// <returns>ARServer instance</returns>
 		public Server GetServer(string serverName, Int32 tcpPort, string authString, bool ensureAdmin, bool lockToadminQueue)
 		{
-			// Connections to other servers reuse the primary server's user and password; this
-			// throws NullReferenceException when no primary is connected.
-			Server ARServer = (Server) m_servers[this._primaryServerName];
-			return GetServer(serverName, tcpPort, authString, ARServer.User, ARServer.Password, ensureAdmin, lockToadminQueue);
+			// Connections to other servers reuse the primary user and password the session keeps,
+			// so they need no primary connected; before any login the server refuses them.
+			return GetServer(serverName, tcpPort, authString, _userName, _password, ensureAdmin, lockToadminQueue);
 		}
 
 		/// <summary>
