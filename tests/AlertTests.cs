@@ -26,9 +26,12 @@ namespace Tests
             // The receiver registers from its own thread: probe until an alert gets through.
             Assert.True(SpinWait.SpinUntil(() => { SendAlert("probe"); return SpinWait.SpinUntil(() => { lock (received) return received.Count > 0; }, 200); }, 10000));
 
+            // An alert longer than one read of the receiver's buffer still arrives whole.
+            string longText = new string('x', 1500);
             SendAlert("first");
             SendAlert("second");
-            Assert.True(SpinWait.SpinUntil(() => { lock (received) return received.FindAll(a => a.AlertText != "probe").Count == 2; }, 10000));
+            SendAlert(longText);
+            Assert.True(SpinWait.SpinUntil(() => { lock (received) return received.FindAll(a => a.AlertText != "probe").Count == 3; }, 10000));
             // The listener thread wakes when EndReceive closes its socket: it must end quietly.
             object unhandled = null;
             UnhandledExceptionEventHandler seen = (sender, e) => unhandled = e.ExceptionObject;
@@ -44,7 +47,7 @@ namespace Tests
                 // Each alert is read on a thread of its own, after its "ack": the order may change.
                 List<string> texts = received.FindAll(a => a.AlertText != "probe").ConvertAll(a => a.AlertText);
                 texts.Sort(StringComparer.Ordinal);
-                Assert.Equal(new[] { "first", "second" }, texts.ToArray());
+                Assert.Equal(new[] { "first", "second", longText }, texts.ToArray());
                 AlertMessage alert = received.Find(a => a.AlertText == "first");
                 Assert.Equal(20u, alert.Priority);
                 Assert.Equal("AR", alert.SourceTag);

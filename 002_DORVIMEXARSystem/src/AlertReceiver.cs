@@ -263,11 +263,22 @@ namespace DORVIMEX.ARSystem
 
             // sometimes the connect (if current thread is not connect thread) will not return at first time,
             // but the listen socket thread is accepted now, So we must send ack to detect if the connect is ok
-            SendAcknowledgement(stream);
+            try
+            {
+                SendAcknowledgement(stream);
+            }
+            catch (ARException e)
+            {
+                Trace.WriteLine(e.Message);
+                stream.Close();
+                client.MyClient.Close();
+                client.Close();
+                return;
+            }
 
-			// wait for data (low level)
+			// wait for data (low level), or for the source to close the connection
 			Thread.CurrentThread.Priority = ThreadPriority.Lowest;
-			while (!stream.DataAvailable);
+			while (!stream.DataAvailable && !client.MyClient.Poll(0, SelectMode.SelectRead));
 
 			// read all data and process it
 			Thread.CurrentThread.Priority = ThreadPriority.Highest;
@@ -277,19 +288,36 @@ namespace DORVIMEX.ARSystem
 
 			try
 			{
-				// Only one read of up to 1024 bytes is done. The decoder gets whatever that single
-				// read returns.
-				bytesRead = stream.Read(bytes, 0, bytes.Length);
+				// The message starts with its total length (4 bytes, network byte order): read until
+				// that many bytes are in, the buffer grown for a longer message.
+				int length = 4;
+				while (bytesRead < length)
+				{
+					int read = stream.Read(bytes, bytesRead, length - bytesRead);
+					if (read == 0)
+					{
+						throw new System.IO.IOException("connection closed before the end of the alert");
+					}
+					bytesRead += read;
+					if (bytesRead == 4)
+					{
+						length = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(bytes, 0));
+						Array.Resize(ref bytes, Math.Max(length, bytes.Length));
+					}
+				}
+				// Acknowledge receiving
+				SendAcknowledgement(stream);
 			}
-			catch (System.IO.IOException)
+			catch (Exception e) when (e is System.IO.IOException || e is ARException)
 			{
 				stream.Close();
 				client.MyClient.Close();
 				client.Close();
-				throw new ARException("Error while reading alert");
+				// This runs on a pool thread: an exception thrown from here would end the process.
+				Trace.WriteLine("Error while reading alert: " + e.Message);
+				Thread.CurrentThread.Priority = ThreadPriority.Normal;
+				return;
 			}
-			// Acknowledge receiving
-			SendAcknowledgement(stream);
 			if (onDataReceived != null)
 			{
 				try
@@ -303,8 +331,9 @@ namespace DORVIMEX.ARSystem
                         onDataReceived(this, values);
                     }
 				}
-				catch (System.Exception)
+				catch (System.Exception e)
 				{
+					Trace.WriteLine("Error while processing alert: " + e.Message);
 				}
 			}
 			if (onDisconnect != null)
@@ -317,6 +346,8 @@ namespace DORVIMEX.ARSystem
 			client.MyClient.Close();
 			client.Close();
 			client = null;
+			// The pool thread goes on to other work: give it back at normal priority.
+			Thread.CurrentThread.Priority = ThreadPriority.Normal;
 		}
 
 		private void SendAcknowledgement(NetworkStream stream)

@@ -72,7 +72,7 @@
 //   (field id); 1580 Entry operations are allowed on regular forms only (form); 1581 Malformed encoded
 //   string (position); 1582 Assignment type not supported (type); 1583 Attachment field has no value
 //   (field id); 1584 Invalid date (date or Julian day); 1585 Only password (102) and encrypted string
-//   (123) fields can be encrypted (field id); 1586 Alert message too long (size); 1587 Syntax error in
+//   (123) fields can be encrypted (field id); 1587 Syntax error in
 //   qualification ("<what> at position <n>", 1-based); 1588 (warning, rc 1) Alert could not be
 //   delivered (port: reason); 1589 Cannot read or write the attachment file (path: reason);
 //   1590 Keyword not supported (code); 1591 Application does not exist on server (name).
@@ -96,8 +96,9 @@
 //   Assignment: "0" none; "1 value"; "2 "server" "form" fieldId". The field payload is the C struct
 //   { server, form, qualifier, tag 1u, fieldId, noMatchOption, multiMatchOption }. The server of an
 //   assigned field is not checked (forms are looked up on the control's server).
-//   Alert message (UTF-8, under 1024 bytes): ARALERT timestamp sourceType(1) priority "alertText"
-//   "sourceTag" "serverName" "serverAddress"("localhost") "formName" "objectId".
+//   Alert message: its total length in bytes (4 bytes, network byte order), then in UTF-8: ARALERT
+//   timestamp sourceType(1) priority "alertText" "sourceTag" "serverName" "serverAddress"("localhost")
+//   "formName" "objectId".
 // * AREncryptFieldValue: the value's text (NULL: ""); 102: upper-case hex SHA-1 of its UTF-8 bytes;
 //   123: AES-256-CBC, key = SHA-256 of the server's key (data file), zero IV, PKCS7, Base64.
 // * Alerts: connect to localhost:<port>, read "ack", write the message in one write, read "ack".

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
@@ -10,9 +11,9 @@ namespace ARNetToC
 	/// <summary>
 	/// Alerts: the client ports registered per (server, user), sending an alert to each port of a
 	/// user, and decoding a received alert message.
-	/// The message (UTF-8, under 1024 bytes) is, in <see cref="Tokens"/>:
-	/// ARALERT timestamp sourceType priority "alertText" "sourceTag" "serverName" "serverAddress"
-	/// "formName" "objectId".
+	/// The message is its total length in bytes (4 bytes, network byte order), then, in UTF-8 and in
+	/// <see cref="Tokens"/>: ARALERT timestamp sourceType priority "alertText" "sourceTag" "serverName"
+	/// "serverAddress" "formName" "objectId".
 	/// </summary>
 	internal static class Alerts
 	{
@@ -86,11 +87,10 @@ namespace ARNetToC
 			t.PutString("localhost");
 			t.PutString((string)a[8]);
 			t.PutString((string)a[9]);
-			byte[] message = Encoding.UTF8.GetBytes(t.ToString());
-			if (message.Length >= 1024)
-			{
-				throw new ARError(ARError.AlertTooLong, message.Length + " bytes");
-			}
+			byte[] text = Encoding.UTF8.GetBytes(t.ToString());
+			byte[] message = new byte[4 + text.Length];
+			BitConverter.GetBytes(IPAddress.HostToNetworkOrder(message.Length)).CopyTo(message, 0);
+			text.CopyTo(message, 4);
 			int[] ports;
 			lock (Data.Sync)
 			{
@@ -155,11 +155,11 @@ namespace ARNetToC
 		{
 			byte[] bytes = (byte[])a[3];
 			int length = Convert.ToInt32(a[4]);
-			if (bytes == null || length < 0 || length > bytes.Length)
+			if (bytes == null || length < 4 || length > bytes.Length || IPAddress.NetworkToHostOrder(BitConverter.ToInt32(bytes, 0)) != length)
 			{
 				throw new ARError(ARError.BadEncoding, "length " + length);
 			}
-			Tokens t = new Tokens(Encoding.UTF8.GetString(bytes, 0, length));
+			Tokens t = new Tokens(Encoding.UTF8.GetString(bytes, 4, length - 4));
 			if (t.Raw() != "ARALERT")
 			{
 				throw new ARError(ARError.BadEncoding, "not an alert message");
