@@ -324,7 +324,7 @@ namespace ARNetToC
 	{
 		public const int NoServer = 90, AuthFailed = 623, NoEntry = 302, NoForm = 303, Limits = 306, BadType = 307,
 			NoField = 314, Required = 326, NotRegular = 1580, BadEncoding = 1581, BadAssign = 1582, NoAttachment = 1583,
-			BadDate = 1584, NotEncryptable = 1585, AlertTooLong = 1586, Syntax = 1587, NotDelivered = 1588,
+			BadDate = 1584, NotEncryptable = 1585, Syntax = 1587, NotDelivered = 1588,
 			FileError = 1589, BadKeyword = 1590, NoApplication = 1591;
 
 		private static readonly Dictionary<int, string> Texts = new Dictionary<int, string>
@@ -343,7 +343,6 @@ namespace ARNetToC
 			{ NoAttachment, "Attachment field has no value" },
 			{ BadDate, "Invalid date" },
 			{ NotEncryptable, "Only password (102) and encrypted string (123) fields can be encrypted" },
-			{ AlertTooLong, "Alert message too long" },
 			{ Syntax, "Syntax error in qualification" },
 			{ NotDelivered, "Alert could not be delivered" },
 			{ FileError, "Cannot read or write the attachment file" },
