@@ -4,6 +4,14 @@ using System.Text.RegularExpressions;
 
 namespace DORVIMEX.ARSystem
 {
+  /// <summary>
+  /// Reads a field value back from its ARX text.
+  /// </summary>
+  internal abstract class ARXDataTypeReader
+  {
+    internal abstract object ReadValue(string val);
+  }
+
   internal class ARXCharReader : ARXDataTypeReader
   {
     internal ARXCharReader()
