@@ -9,4 +9,9 @@ namespace DORVIMEX.ARSystem
     /// Raised before loading of an object starts.
     /// </summary>
     internal delegate void BeginLoadingEventHandler(object sender, BeginLoadingEventArgs e);
+
+    /// <summary>
+    /// Internal, so only this library raises it; handlers receive one call per line loaded.
+    /// </summary>
+    internal delegate void LoadDataLineEventHandler(object sender, LoadDataLineEventArgs e);
 }
