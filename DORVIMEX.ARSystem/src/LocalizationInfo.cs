@@ -1,6 +1,0 @@
-using DORVIMEX.ARSystem.ARUtil;
-using arCOM = DORVIMEX.ARWRAPPER;
-
-namespace DORVIMEX.ARSystem
-{
-}
