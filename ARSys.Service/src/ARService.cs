@@ -31,7 +31,7 @@ namespace ARSys.Service
                 try
                 {
                     t.OnStart();
-            }
+                }
                 catch (Exception ex)
                 {
                     Log.Exception("Scheduler", ex);
@@ -47,7 +47,7 @@ namespace ARSys.Service
                 try
                 {
                     t.OnStop();
-        }
+                }
                 catch (Exception ex)
                 {
                     Log.Exception("Scheduler", ex);
