@@ -175,8 +175,8 @@ namespace RazorTemplateEngine
             context.assemblyContext = assemblyContext;
 
             //获取模板动态编译的程序集
-            DynamicAssemblyCache _cache = new DynamicAssemblyCache(this.OriginalTemplatePath, context);
-            Assembly assembly = _cache.GetAssemblyFromRazor();
+            DynamicAssemblyCache cache = new DynamicAssemblyCache(this.OriginalTemplatePath, context);
+            Assembly assembly = cache.GetAssemblyFromRazor();
             TemplatePageExecutor executor = new TemplatePageExecutor(assembly);
             return executor.Execute(context);
         }
@@ -697,11 +697,10 @@ namespace RazorTemplateEngine
             TemplatePathResolver pathResolver = new TemplatePathResolver(_innerexecuteContext.srcTemplatePath);
             // The cache is keyed by the full path of the file the path resolves to, so the same
             // relative layout name in another template's folder gets an entry of its own.
-            FileInfo resolvedFile = pathResolver.GetFileInfo(templatePath);
-            string cacheKey = resolvedFile != null ? resolvedFile.FullName : templatePath;
+            FileInfo fileInfo = pathResolver.GetFileInfo(templatePath);
+            string cacheKey = fileInfo != null ? fileInfo.FullName : templatePath;
             if (_innerCache != null && _innerCache.TryGetValue(cacheKey, out result) && result != null)
             {
-                FileInfo fileInfo = pathResolver.GetFileInfo(templatePath);
                 if (fileInfo == null)
                 {
                     throw new FileNotFoundException("templateFile");
@@ -901,27 +900,27 @@ namespace RazorTemplateEngine
         public string Execute(ExecuteContext executeContext)
         {
             //get inherit instance
-            object executor = targetAssembly.CreateInstance(TemplatePageRazorHost.NamespanceConst + "." + TemplatePageRazorHost.ClassNameConst);
+            object page = targetAssembly.CreateInstance(TemplatePageRazorHost.NamespanceConst + "." + TemplatePageRazorHost.ClassNameConst);
             Type pageType = targetAssembly.GetType(TemplatePageRazorHost.NamespanceConst + "." + TemplatePageRazorHost.ClassNameConst);
 
             //Send template data to instance
-            SetTemplateData(pageType, executor, executeContext);
+            SetTemplateData(pageType, page, executeContext);
 
             //Send the page child body to instance if the instance need to use layout template
-            SetChildBody(pageType, executor, executeContext);
+            SetChildBody(pageType, page, executeContext);
 
-            //call executor
-            pageType.InvokeMember("Execute", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, executor, null);
+            //call page
+            pageType.InvokeMember("Execute", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, page, null);
 
             //read result
-            PropertyInfo strBuilder = pageType.GetProperty("ParseResult", BindingFlags.Public | BindingFlags.Instance | BindingFlags.GetProperty);
+            PropertyInfo parseResultInfo = pageType.GetProperty("ParseResult", BindingFlags.Public | BindingFlags.Instance | BindingFlags.GetProperty);
             // ParseResult is read before Layout is checked, because this text becomes the
             // ChildBody that a layout template gets from RenderBody.
-            string result = strBuilder.GetValue(executor, null).ToString();
+            string result = parseResultInfo.GetValue(page, null).ToString();
 
             //check the executed resut need be compiled in layout template
             PropertyInfo layoutInfo = pageType.GetProperty("Layout", BindingFlags.Public | BindingFlags.Instance | BindingFlags.GetProperty);
-            object layoutTemplate = layoutInfo.GetValue(executor, null);
+            object layoutTemplate = layoutInfo.GetValue(page, null);
 
             //if this instance use a layout template then pass the child body and compile the target template again
             //otherwise return result directly
@@ -938,8 +937,8 @@ namespace RazorTemplateEngine
                 executeContext.ChildBody = result;
                 DynamicAssemblyCache cache = new DynamicAssemblyCache(layoutTemplate.ToString(), executeContext);
                 Assembly assembly = cache.GetAssemblyFromRazor();
-                TemplatePageExecutor exector = new TemplatePageExecutor(assembly);
-                return exector.Execute(executeContext);
+                TemplatePageExecutor executor = new TemplatePageExecutor(assembly);
+                return executor.Execute(executeContext);
             }
 
         }
