@@ -9,13 +9,13 @@ namespace DORVIMEX.Atrium
     /// Which attributes a query returns: a get option and the attribute names it applies to.
     /// </summary>
     [Guid("ba604bd8-d19a-44af-8485-03a8ef024c23")]
-    [ARStructTypeInfo(Name = "CMDBAttributeGetSpec", NumberOfMembers = (uint)2U)]
+    [ARStructTypeInfo(Name = "CMDBAttributeGetSpec", NumberOfMembers = 2U)]
     public class CmdbAttributeGetSpec
     {
 #pragma warning disable 169 // filled and read by ARTypeMgr through the offsets
-        [ARStructMemTypeInfo(Name = "getOption", Offset = (uint)0U)]
+        [ARStructMemTypeInfo(Name = "getOption", Offset = 0U)]
         uint _getOption;
-        [ARStructMemTypeInfo(Name = "attributeList", Offset = (uint)1U)]
+        [ARStructMemTypeInfo(Name = "attributeList", Offset = 1U)]
         ArrayList _attributeList;
 #pragma warning restore 169
     }
@@ -49,12 +49,12 @@ namespace DORVIMEX.Atrium
     /// A CMDB class id: raw form {namespaceName, className}, written as "namespace:className".
     /// </summary>
     [Guid("f35f17a2-5a5f-4991-88fe-99d0cfdcc3f2")]
-    [ARStructTypeInfo(Name = "CMDBClassNameId", NumberOfMembers = (uint)2U)]
+    [ARStructTypeInfo(Name = "CMDBClassNameId", NumberOfMembers = 2U)]
     public class CmdbClassId
     {
-        [ARStructMemTypeInfo(Name = "namespaceName", Offset = (uint)0U)]
+        [ARStructMemTypeInfo(Name = "namespaceName", Offset = 0U)]
         string namespaceName;
-        [ARStructMemTypeInfo(Name = "className", Offset = (uint)1U)]
+        [ARStructMemTypeInfo(Name = "className", Offset = 1U)]
         string className;
 
         public CmdbClassId()
@@ -103,11 +103,11 @@ namespace DORVIMEX.Atrium
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("a47b77aa-92d8-4c1e-a87b-1d90ed186164")]
     [ProgId("DORVIMEX.Atrium.CmdbCurrencyLimit")]
-    [ARStructTypeInfo(Name = "ARCurrencyLimitStruct", NumberOfMembers = (uint)5U)]
+    [ARStructTypeInfo(Name = "ARCurrencyLimitStruct", NumberOfMembers = 5U)]
     public class CmdbCurrencyLimit: CmdbAttributeLimit
     {
         #region Properties and accessors
-        [ARStructMemTypeInfo(Name = "rangeLow", Offset = (uint)0U)]
+        [ARStructMemTypeInfo(Name = "rangeLow", Offset = 0U)]
         string _rangeLow = null;
         public string RangeLow
         {
@@ -115,7 +115,7 @@ namespace DORVIMEX.Atrium
             set { _rangeLow = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "rangeHigh", Offset = (uint)1U)]
+        [ARStructMemTypeInfo(Name = "rangeHigh", Offset = 1U)]
         string _rangeHigh = null;
         public string RangeHigh
         {
@@ -123,7 +123,7 @@ namespace DORVIMEX.Atrium
             set { _rangeHigh = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "precision", Offset = (uint)2U)]
+        [ARStructMemTypeInfo(Name = "precision", Offset = 2U)]
         int _precision;
         public int Precision
         {
@@ -131,7 +131,7 @@ namespace DORVIMEX.Atrium
             set { _precision = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "functionalCurrencies", Offset = (uint)3U)]
+        [ARStructMemTypeInfo(Name = "functionalCurrencies", Offset = 3U)]
         ArrayList _functionalCurrencies;
         public ArrayList FunctionalCurrencies
         {
@@ -139,7 +139,7 @@ namespace DORVIMEX.Atrium
             set { _functionalCurrencies = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "allowableCurrencies", Offset = (uint)4U)]
+        [ARStructMemTypeInfo(Name = "allowableCurrencies", Offset = 4U)]
         ArrayList _allowableCurrencies;
         public ArrayList AllowableCurrencies
         {
@@ -181,15 +181,15 @@ namespace DORVIMEX.Atrium
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("2ABE770B-BD74-4767-9F50-0E4C79757474")]
     [ProgId("DORVIMEX.Cmdb.CmdbDatasetPair")]
-    [ARStructTypeInfo(Name = "CmdbDatasetPair", NumberOfMembers = (uint)2U)]
+    [ARStructTypeInfo(Name = "CmdbDatasetPair", NumberOfMembers = 2U)]
     public class CmdbDatasetPair
     {
         // Stores working dataset id
-        [ARStructMemTypeInfo(Name = "workingDataset", Offset = (uint)0x00U)]
+        [ARStructMemTypeInfo(Name = "workingDataset", Offset = 0x00U)]
         private string workingDataset;
 
         // Stores Production/Approval dataset id
-        [ARStructMemTypeInfo(Name = "dataset", Offset = (uint)0x01U)]
+        [ARStructMemTypeInfo(Name = "dataset", Offset = 0x01U)]
         private string dataset;
 
         /// <summary>
@@ -228,10 +228,10 @@ namespace DORVIMEX.Atrium
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("b1ab9c0d-b5ea-4f23-9ae6-ec1f1a8b79c4")]
     [ProgId("DORVIMEX.Atrium.CmdbDateOnlyLimit")]
-    [ARStructTypeInfo(Name = "ARDateOnlyLimitStruct", NumberOfMembers = (uint)2U)]
+    [ARStructTypeInfo(Name = "ARDateOnlyLimitStruct", NumberOfMembers = 2U)]
     public class CmdbDateOnlyLimit: CmdbAttributeLimit
     {
-        [ARStructMemTypeInfo(Name = "minDate", Offset = (uint)0U)]
+        [ARStructMemTypeInfo(Name = "minDate", Offset = 0U)]
         int _minDate;
         public int MinDate
         {
@@ -239,7 +239,7 @@ namespace DORVIMEX.Atrium
             set { _minDate = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "maxDate", Offset = (uint)1U)]
+        [ARStructMemTypeInfo(Name = "maxDate", Offset = 1U)]
         int _maxDate;
         public int MaxDate
         {
@@ -257,10 +257,10 @@ namespace DORVIMEX.Atrium
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("0DB8C6E8-BED4-4E5D-8F40-A07BADC71807")]
     [ProgId("DORVIMEX.Atrium.CmdbDecimalLimit")]
-    [ARStructTypeInfo(Name = "ARDecimalLimitStruct", NumberOfMembers = (uint)3U)]
+    [ARStructTypeInfo(Name = "ARDecimalLimitStruct", NumberOfMembers = 3U)]
     public class CmdbDecimalLimit: CmdbAttributeLimit
     {
-        [ARStructMemTypeInfo(Name = "rangeLow", Offset = (uint)0U)]
+        [ARStructMemTypeInfo(Name = "rangeLow", Offset = 0U)]
         string _rangeLow = null;
         public string RangeLow
         {
@@ -268,7 +268,7 @@ namespace DORVIMEX.Atrium
             set { _rangeLow = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "rangeHigh", Offset = (uint)1U)]
+        [ARStructMemTypeInfo(Name = "rangeHigh", Offset = 1U)]
         string _rangeHigh = null;
         public string RangeHigh
         {
@@ -276,7 +276,7 @@ namespace DORVIMEX.Atrium
             set { _rangeHigh = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "precision", Offset = (uint)2U)]
+        [ARStructMemTypeInfo(Name = "precision", Offset = 2U)]
         int _precision;
         public int Precision
         {
@@ -523,13 +523,13 @@ namespace DORVIMEX.Atrium
     [Guid("218b7ffb-694f-4198-a3de-5eb493e63bc8")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ProgId("DORVIMEX.Cmdb.CmdbIndex")]
-    [ARStructTypeInfo(Name = "ARCmdbIndexStruct", NumberOfMembers = (uint)5U)]
+    [ARStructTypeInfo(Name = "ARCmdbIndexStruct", NumberOfMembers = 5U)]
     public class CmdbIndex
     {
         /// <summary>
         /// Sorted list of attribute names/ids for this index
         /// </summary>
-        [ARStructMemTypeInfo(Name = "attributeNames", Offset = (uint)0x01U)]
+        [ARStructMemTypeInfo(Name = "attributeNames", Offset = 0x01U)]
         private ArrayList _attributeNames;
         public ArrayList AttributeNames
         {
@@ -540,7 +540,7 @@ namespace DORVIMEX.Atrium
         /// <summary>
         /// Do not allow instances to share the same values in the said attributes
         /// </summary>
-        [ARStructMemTypeInfo(Name = "unique", Offset = (uint)0x02U)]
+        [ARStructMemTypeInfo(Name = "unique", Offset = 0x02U)]
         private bool _unique;
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace DORVIMEX.Atrium
         /// this list and properare the DB for fast inserts and searches using any
         /// combination of these attributes
         /// </summary>
-        [ARStructMemTypeInfo(Name = "isPrimaryKey", Offset = (uint)0x03U)]
+        [ARStructMemTypeInfo(Name = "isPrimaryKey", Offset = 0x03U)]
         private bool _isPrimaryKey;
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace DORVIMEX.Atrium
         /// A new name can be provided here and the index will be created on that
         /// name or this can be used while modifying an existing index
         /// </summary>
-        [ARStructMemTypeInfo(Name = "indexName", Offset = (uint)0x04U)]
+        [ARStructMemTypeInfo(Name = "indexName", Offset = 0x04U)]
         private string _name;
         public string Name
         {
@@ -622,7 +622,7 @@ namespace DORVIMEX.Atrium
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("54e5d242-a7ac-4e7f-9ad1-6f6c72fb954f")]
     [ProgId("DORVIMEX.Cmdb.CmdbInstance")]
-    [ARStructTypeInfo(Name = "ARCmdbInstance", NumberOfMembers = (uint)2U, MembersTypeString = "string|ARValue")]
+    [ARStructTypeInfo(Name = "ARCmdbInstance", NumberOfMembers = 2U, MembersTypeString = "string|ARValue")]
     [IDispatchImpl(IDispatchImplType.InternalImpl)]
     public class CmdbInstance : DictionaryBase
     {
@@ -809,10 +809,10 @@ namespace DORVIMEX.Atrium
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("87e2aa59-3d72-49e1-a646-42b9e2a08f94")]
     [ProgId("DORVIMEX.Atrium.CmdbIntegerLimit")]
-    [ARStructTypeInfo(Name = "ARIntegerLimitStruct", NumberOfMembers = (uint)2U)]
+    [ARStructTypeInfo(Name = "ARIntegerLimitStruct", NumberOfMembers = 2U)]
     public class CmdbIntegerLimit: CmdbAttributeLimit
     {
-        [ARStructMemTypeInfo(Name = "rangeLow", Offset = (uint)0U)]
+        [ARStructMemTypeInfo(Name = "rangeLow", Offset = 0U)]
         int _rangeLow;
         public int RangeLow
         {
@@ -820,7 +820,7 @@ namespace DORVIMEX.Atrium
             set { _rangeLow = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "rangeHigh", Offset = (uint)1U)]
+        [ARStructMemTypeInfo(Name = "rangeHigh", Offset = 1U)]
         int _rangeHigh;
         public int RangeHigh
         {
@@ -873,10 +873,10 @@ namespace DORVIMEX.Atrium
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("5bca84c4-bca1-478b-a20a-ebd1fbae040c")]
     [ProgId("DORVIMEX.Atrium.CmdbRealLimit")]
-    [ARStructTypeInfo(Name = "ARRealLimitStruct", NumberOfMembers = (uint)3U)]
+    [ARStructTypeInfo(Name = "ARRealLimitStruct", NumberOfMembers = 3U)]
     public class CmdbRealLimit: CmdbAttributeLimit
     {
-        [ARStructMemTypeInfo(Name = "rangeLow", Offset = (uint)0U)]
+        [ARStructMemTypeInfo(Name = "rangeLow", Offset = 0U)]
         double _rangeLow;
         public double RangeLow
         {
@@ -884,7 +884,7 @@ namespace DORVIMEX.Atrium
             set { _rangeLow = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "rangeHigh", Offset = (uint)1U)]
+        [ARStructMemTypeInfo(Name = "rangeHigh", Offset = 1U)]
         double _rangeHigh;
         public double RangeHigh
         {
@@ -892,7 +892,7 @@ namespace DORVIMEX.Atrium
             set { _rangeHigh = value; }
         }
 
-        [ARStructMemTypeInfo(Name = "precision", Offset = (uint)2U)]
+        [ARStructMemTypeInfo(Name = "precision", Offset = 2U)]
         int _precision;
         public int Precision
         {
