@@ -693,8 +693,7 @@ namespace DORVIMEX.Atrium
         /// <returns></returns>
         public int GetValueType(string attributeName)
         {
-            object val = Dictionary[attributeName];
-            return Util.GetARValueType(val);
+            return Util.GetARValueType(Dictionary[attributeName]);
         }
 
         /// <summary>
