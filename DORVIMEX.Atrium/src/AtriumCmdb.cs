@@ -503,17 +503,17 @@ namespace DORVIMEX.Atrium {
 
 			// Element 8 holds one found/not-found flag per requested instance, and element 9 holds
 			// the matching data.
-			object[] instIdsArr = (object[])Util.GetAt(rawData, new int[]{8});
+			object[] instDataExists = (object[])Util.GetAt(rawData, new int[]{8});
 			object[] instDataArr = (object[])Util.GetAt(rawData, new int[]{9});
 
-			if(instIdsArr != null && instDataArr != null && instIdsArr.Length == instDataArr.Length) {
+			if(instDataExists != null && instDataArr != null && instDataExists.Length == instDataArr.Length) {
 				CmdbInstance instance;
 				object[] instData;
 				for(int i=0, iEnd = instDataArr.Length; i<iEnd; i++) {
 					// The variable is reset on every pass so that a missing entry adds null rather
 					// than the previous instance.
 					instance = null;
-					if(Convert.ToBoolean(instIdsArr[i])) {
+					if(Convert.ToBoolean(instDataExists[i])) {
 						if((instData = instDataArr[i] as object[]) != null) {
 							instance = (CmdbInstance)ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(
 								typeof(CmdbInstance), "System.String", new int[]{0}, 
