@@ -663,7 +663,7 @@ namespace DORVIMEX.Atrium
                 // null.
                 val = DBNull.Value;
                 //should be a valid simple parameter in the ARSystem magic types
-                arType = 0;
+                arType = Constants.AR_DATA_TYPE_NULL;
             }
 
             // A value that is already an array is taken to be a ready [type, value] pair and
