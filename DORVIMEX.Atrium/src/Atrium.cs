@@ -849,7 +849,7 @@ namespace DORVIMEX.Atrium
             typ = Convert.ToInt32(Util.GetAt(rawData, 0));
             // Type 1 carries the qualification as a string already. Other types hold a structure
             // that the server formats into a string.
-            if (typ == 1)
+            if (typ == CmdbConstants.CMDB_QUALIFIER_TYPE_STRING)
                 val = (string)Util.GetAt(rawData, 1);
             else
                 val = server.FormatQualification("", Util.GetAt(rawData, 1));
@@ -860,7 +860,7 @@ namespace DORVIMEX.Atrium
             if (cq == null)
                 return given;
             // Always written back as type 1 with the string form, whatever type it was read as.
-            return new object[2] { 1, cq.val };
+            return new object[2] { CmdbConstants.CMDB_QUALIFIER_TYPE_STRING, cq.val };
         }
     }
 }
