@@ -418,7 +418,7 @@ namespace DORVIMEX.Atrium
             // access fields at their defaults.
             switch (_accessType)
             {
-                case 0:
+                case CmdbConstants.CMDB_FEDERATED_ACCESS_TYPE_AR:
                     // rawData is rebound to the nested array, so every index after this point is
                     // relative to that inner array.
                     rawData = (object[])Util.GetAt(rawData, 2);
@@ -430,10 +430,10 @@ namespace DORVIMEX.Atrium
                     _url = (string)Util.GetAt(rawData, 5);
                     break;
 
-                case 1:
-                case 3:
-                case 4:
-                case 5:
+                case CmdbConstants.CMDB_FEDERATED_ACCESS_TYPE_URL:
+                case CmdbConstants.CMDB_FEDERATED_ACCESS_TYPE_PROCESS:
+                case CmdbConstants.CMDB_FEDERATED_ACCESS_TYPE_MANUAL:
+                case CmdbConstants.CMDB_FEDERATED_ACCESS_TYPE_DATA_STORE:
                     _url = (string)Util.GetAt(rawData, 2);
                     break;
             }
