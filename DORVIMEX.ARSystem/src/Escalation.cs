@@ -129,10 +129,10 @@ namespace DORVIMEX.ARSystem
             this._name = (string)Util.GetAt(rawData, 0);
             switch (Convert.ToInt32(Util.GetAt(rawData, 1, 0)))
             {
-                case 1:
+                case Constants.AR_ESCALATION_TYPE_INTERVAL:
                     this._timeCriteria = new EscalationInterval(Convert.ToInt32(Util.GetAt(rawData, 1, 1)));
                     break;
-                case 2:
+                case Constants.AR_ESCALATION_TYPE_TIMEMARK:
                     this._timeCriteria = new EscalationTime((object[])Util.GetAt(rawData, 1, 1), server);
                     break;
             }
@@ -275,8 +275,8 @@ namespace DORVIMEX.ARSystem
         {
             // Anything that is not an EscalationInterval, null included, is returned unchanged, so
             // this converter can run on any value.
-            EscalationInterval given_prime = given as EscalationInterval;
-            if (given_prime == null) 
+            EscalationInterval interval = given as EscalationInterval;
+            if (interval == null) 
             {
                 return given;
             }
@@ -284,7 +284,7 @@ namespace DORVIMEX.ARSystem
             {
                 // Tag 1 marks an interval. The payload is the total in seconds, for example 90061
                 // for 1 day, 1 hour, 1 minute and 1 second.
-                return new object[2] { 1, given_prime.Value };
+                return new object[2] { Constants.AR_ESCALATION_TYPE_INTERVAL, interval.Value };
             }
         }
 
@@ -308,7 +308,7 @@ namespace DORVIMEX.ARSystem
             // gives 172800 + 3661 = 176461. Large values can overflow int.
             set
             {
-                _numSeconds = value*24*60*60 + _numSeconds%ARTimestamp.SECONDS_IN_DAY;
+                _numSeconds = value*ARTimestamp.SECONDS_IN_DAY + _numSeconds%ARTimestamp.SECONDS_IN_DAY;
             }
         }
         public int Hours
@@ -321,7 +321,7 @@ namespace DORVIMEX.ARSystem
             // on 90061 gives 3600 + 61 = 3661.
             set
             {
-                _numSeconds = value*60*60 + _numSeconds%ARTimestamp.SECONDS_IN_HOUR;
+                _numSeconds = value*ARTimestamp.SECONDS_IN_HOUR + _numSeconds%ARTimestamp.SECONDS_IN_HOUR;
             }
         }
         public int Minutes
@@ -365,7 +365,7 @@ namespace DORVIMEX.ARSystem
         /// </summary>
         internal EscalationTime(object[] rawData, Server server) 
         {
-            this.MonthDays = new BitVector32(Convert.ToInt32(Util.GetAt(rawData, new int[1])));
+            this.MonthDays = new BitVector32(Convert.ToInt32(Util.GetAt(rawData, new int[1] {0})));
             this.WeekDays = new BitVector32(Convert.ToInt32(Util.GetAt(rawData, new int[1] {1})));
             this.Hours = new BitVector32(Convert.ToInt32(Util.GetAt(rawData, new int[1] {2})));
             this.Minute = Convert.ToInt32(Util.GetAt(rawData, new int[1] {3}));
@@ -375,8 +375,8 @@ namespace DORVIMEX.ARSystem
         // don't expose to vendor api
         internal static object ToVariant(object given, Server server) 
         {
-            EscalationTime given_prime = given as EscalationTime;
-            if (given_prime == null) 
+            EscalationTime time = given as EscalationTime;
+            if (time == null) 
             {
                 return given;
             }
@@ -384,7 +384,7 @@ namespace DORVIMEX.ARSystem
             {
                 // Tag 2 marks a calendar schedule. The payload order must match the rawData order
                 // read by the constructor above.
-                return new object[2] { 2, new object[4] {given_prime.MonthDays.Data, given_prime.WeekDays.Data, given_prime.Hours.Data, given_prime.Minute} };
+                return new object[2] { Constants.AR_ESCALATION_TYPE_TIMEMARK, new object[4] {time.MonthDays.Data, time.WeekDays.Data, time.Hours.Data, time.Minute} };
             }
         }
 
