@@ -103,8 +103,7 @@ namespace DORVIMEX.ARSystem
         public UInt32 FieldId
         {
             get { return Id; }
-            // The value is already UInt32, so the Convert call changes nothing.
-            set { this._fieldId = Convert.ToUInt32(value); }
+            set { this._fieldId = value; }
         }
         public string Name
         {
@@ -137,79 +136,79 @@ namespace DORVIMEX.ARSystem
             {
                 if (this is IntegerField) 
                 {
-					    return 2U;
+					    return Constants.AR_DATA_TYPE_INTEGER;
                 }
 				else if (this is RealField) 
 				{
-						return 3U;
+						return Constants.AR_DATA_TYPE_REAL;
 				}
 				else if (this is CharacterField) 
 				{
-						return 4U;
+						return Constants.AR_DATA_TYPE_CHAR;
 				}
 				else if (this is DiaryField) 
 				{
-						return 5U;
+						return Constants.AR_DATA_TYPE_DIARY;
 				}
 				else if (this is SelectionField) 
 				{
-						return 6U;
+						return Constants.AR_DATA_TYPE_ENUM;
 				}
 				else if (this is DateTimeField) 
 				{
-						return 7U;
+						return Constants.AR_DATA_TYPE_TIME;
 				}
 				else if (this is DecimalField) 
 				{
-						return 10U;
+						return Constants.AR_DATA_TYPE_DECIMAL;
 				}
                 else if (this is AttachmentField) 
                 {
-                    return 11U;
+                    return Constants.AR_DATA_TYPE_ATTACH;
                 }
 				else if (this is CurrencyField) 
 				{
-						return 12U;
+						return Constants.AR_DATA_TYPE_CURRENCY;
 				}
 				else if (this is DateOnlyField) 
 				{
-						return 13U;
+						return Constants.AR_DATA_TYPE_DATE;
 				}
 				else if (this is TimeOnlyField) 
 				{
-						return 14U;
+						return Constants.AR_DATA_TYPE_TIME_OF_DAY;
 				}
 				else if (this is TableField) 
 				{
-						return 33U;
+						return Constants.AR_DATA_TYPE_TABLE;
 				}
 				else if (this is ColumnField) 
 				{
-						return 34U;
+						return Constants.AR_DATA_TYPE_COLUMN;
 				}
 				else if (this is TrimField) 
 				{
-                    return 31U;
+                    return Constants.AR_DATA_TYPE_TRIM;
 				}
 				else if (this is ControlField) 
 				{
-						return 32U;
+						return Constants.AR_DATA_TYPE_CONTROL;
 				}
 				else if (this is PageField) 
 				{
-						return 35U;
+						return Constants.AR_DATA_TYPE_PAGE;
 				}
 				else if (this is PageHolderField) 
 				{
-						return 36U;
+						return Constants.AR_DATA_TYPE_PAGE_HOLDER;
 				}
 				else if (this is AttachmentPoolField) 
 				{
-						return 37U;
+						return Constants.AR_DATA_TYPE_ATTACH_POOL;
 				}
 				else if (this is ViewField) 
 				{
-						return 42U;
+						return Constants.AR_DATA_TYPE_VIEW;
 				}
 				else
 				{
@@ -275,44 +274,44 @@ namespace DORVIMEX.ARSystem
             // listed here becomes UnknownField.
             switch (Convert.ToUInt32(Util.GetAt(rawData,new int[1] {7}))) 
             {
-                case 2: 
+                case Constants.AR_DATA_TYPE_INTEGER: 
                     return new IntegerField(rawData,server); 
-                case 3:
+                case Constants.AR_DATA_TYPE_REAL:
                     return new RealField(rawData,server); 
-                case 4:
+                case Constants.AR_DATA_TYPE_CHAR:
                     return new CharacterField(rawData,server); 
-                case 5:
+                case Constants.AR_DATA_TYPE_DIARY:
                     return new DiaryField(rawData,server); 
-                case 6: 
-                case 8:
+                case Constants.AR_DATA_TYPE_ENUM: 
+                case Constants.AR_DATA_TYPE_BITMASK:
                     return new SelectionField(rawData,server); 
-                case 7:
+                case Constants.AR_DATA_TYPE_TIME:
                     return new DateTimeField(rawData,server); 
-                case 10:
+                case Constants.AR_DATA_TYPE_DECIMAL:
                     return new DecimalField(rawData,server); 
-                case 11:
+                case Constants.AR_DATA_TYPE_ATTACH:
                     return new AttachmentField(rawData,server); 
-                case 12:
+                case Constants.AR_DATA_TYPE_CURRENCY:
                     return new CurrencyField(rawData,server); 
-                case 13:
+                case Constants.AR_DATA_TYPE_DATE:
                     return new DateOnlyField(rawData,server); 
-                case 14:
+                case Constants.AR_DATA_TYPE_TIME_OF_DAY:
                     return new TimeOnlyField(rawData,server); 
-                case 33:
+                case Constants.AR_DATA_TYPE_TABLE:
                     return new TableField(rawData,server); 
-                case 34:
+                case Constants.AR_DATA_TYPE_COLUMN:
                     return new ColumnField(rawData,server); 
-                case 31:
+                case Constants.AR_DATA_TYPE_TRIM:
                     return new TrimField(rawData,server); 
-                case 32:
+                case Constants.AR_DATA_TYPE_CONTROL:
                     return new ControlField(rawData,server); 
-                case 35:
+                case Constants.AR_DATA_TYPE_PAGE:
                     return new PageField(rawData,server); 
-                case 36:
+                case Constants.AR_DATA_TYPE_PAGE_HOLDER:
                     return new PageHolderField(rawData,server); 
-                case 37:
+                case Constants.AR_DATA_TYPE_ATTACH_POOL:
                     return new AttachmentPoolField(rawData,server); 
-                case 42:
+                case Constants.AR_DATA_TYPE_VIEW:
                     return new ViewField(rawData,server); 
                 default :
                     return new UnknownField(rawData,server); 
@@ -421,10 +420,10 @@ namespace DORVIMEX.ARSystem
         internal static FieldMapping createInstance(object[] rawData, Server server) {
             switch ((uint) rawData[0])
             {
-                case 1: return new RegularFieldMapping(rawData, server);
-                case 2: return new JoinFieldMapping(rawData, server);
-                case 3: return new ViewFieldMapping(rawData, server);
-                case 4: return new VendorFieldMapping(rawData, server);
+                case Constants.AR_FIELD_REGULAR: return new RegularFieldMapping(rawData, server);
+                case Constants.AR_FIELD_JOIN: return new JoinFieldMapping(rawData, server);
+                case Constants.AR_FIELD_VIEW: return new ViewFieldMapping(rawData, server);
+                case Constants.AR_FIELD_VENDOR: return new VendorFieldMapping(rawData, server);
                 default:  return new UndefinedFieldMapping(); // undefined
             }
         }
