@@ -64,12 +64,12 @@ namespace DORVIMEX.ARSystem
             if(val == null || ((val is Keyword) && (Keyword) val == Keyword.Null))
             {
                 val = DBNull.Value; 
-                arType = 0;
+                arType = Constants.AR_DATA_TYPE_NULL;
             }
             // An Array is taken as a raw pair already; any other value is wrapped as {type,
             // value}, with type 10 sent as its string form. Field 15 and type 6 are passed as
             // flags to the converter.
-            Dictionary[fieldId] = Util.ConvertFromARValue((object[])(val is Array? val : new object[] { arType, (arType == 10)? Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture) : val }), fieldId == 15, arType == 6);
+            Dictionary[fieldId] = Util.ConvertFromARValue((object[])(val is Array? val : new object[] { arType, (arType == Constants.AR_DATA_TYPE_DECIMAL)? Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture) : val }), fieldId == Constants.AR_CORE_STATUS_HISTORY, arType == Constants.AR_DATA_TYPE_ENUM);
         }
 
         public void Add(uint fieldId, object val) 
@@ -81,8 +81,7 @@ namespace DORVIMEX.ARSystem
 
         public int GetValueType(uint fieldId)
         {
-            object o = Dictionary[fieldId];
-            return Util.GetARValueType(o);
+            return Util.GetARValueType(Dictionary[fieldId]);
         }
 
         public virtual bool Contains(uint fieldId) 
