@@ -27,7 +27,7 @@ namespace DORVIMEX.ARSystem
 			// Builds a two-element array with a leading 1 and the list taken from rawData position
 			// 5, sub-item 1, as input for BuildExpMenuResponse.
 			object[] list = new object[2];
-			list[0] = (int) 1;
+			list[0] = Constants.AR_CHAR_MENU_LIST;
 			list[1] = Util.GetAt(rawData, 5, 1);
 			Content = Util.BuildExpMenuResponse(list);
 		}

@@ -57,13 +57,13 @@ namespace DORVIMEX.ARSystem
 			// Element 5 holds the menu definition, and its first item selects the subclass.
 			// Unknown types return null, so callers must check for null.
 			switch ((uint) Util.GetAt(rawData, 5, 0)) {
-				case 1: return new ListMenu(rawData, server);
-				case 2: return new QueryMenu(rawData, server);
-				case 3: return new FileMenu(rawData, server);
-                case 4: return new SqlMenu(rawData, server);
+				case Constants.AR_CHAR_MENU_LIST: return new ListMenu(rawData, server);
+				case Constants.AR_CHAR_MENU_QUERY: return new QueryMenu(rawData, server);
+				case Constants.AR_CHAR_MENU_FILE: return new FileMenu(rawData, server);
+                case Constants.AR_CHAR_MENU_SQL: return new SqlMenu(rawData, server);
                 // Data Dictionary menus have subtypes of their own and are dispatched again by
                 // DataDictionaryMenu.createInstance.
-                case 6:
+                case Constants.AR_CHAR_MENU_DATA_DICTIONARY:
                     return DataDictionaryMenu.createInstance(rawData, server);
 				default: return null;
 			}
