@@ -101,12 +101,10 @@ namespace DORVIMEX.ARSystem
 					server.Session.CurrentRemoteForm = this.SampleForm = (string) ((object[]) server.Session.CurrentOpenWindowSampleServerForms[server.Session.CurrentActionIndex - 1])[1];
 				}
 			}
-#pragma warning disable CS0168
-			catch (Exception e)
+			catch (Exception)
 			{
 				// ignore exceptions
 			}
-#pragma warning restore CS0168
 
 			// A server name of "@" or one ending in "*" stands for the primary server of the
 			// session.
@@ -136,10 +134,10 @@ namespace DORVIMEX.ARSystem
 			// Input assignments flow from the current form into the opened window, so local and
 			// remote forms are swapped for this one call and then restored. The restore must come
 			// before the output list is built.
-			string tmp = server.Session.CurrentLocalForm;
-			string tmp1Ptr = server.Session.CurrentRemoteForm;
-			server.Session.CurrentLocalForm = tmp1Ptr;
-			server.Session.CurrentRemoteForm = tmp;
+			string localForm = server.Session.CurrentLocalForm;
+			string remoteForm = server.Session.CurrentRemoteForm;
+			server.Session.CurrentLocalForm = remoteForm;
+			server.Session.CurrentRemoteForm = localForm;
 			this.InputValueFieldPairs = Util.BuildFieldAssignmentList(
 											Util.GetAt(rawData, new int[] { 4 }),
 											server.Session.GetServer(server.Session.SecondaryServerName),
@@ -147,8 +145,8 @@ namespace DORVIMEX.ARSystem
 											server.Session.CurrentRemoteForm,
 											out _inputByLikeIds,
 											out _isInputSetToDefaults); 
-			server.Session.CurrentLocalForm = tmp;
-			server.Session.CurrentRemoteForm = tmp1Ptr;
+			server.Session.CurrentLocalForm = localForm;
+			server.Session.CurrentRemoteForm = remoteForm;
 		
 			// Output assignments are built with the forms in their normal order and with the same
 			// secondary server as the input list.
@@ -264,8 +262,7 @@ namespace DORVIMEX.ARSystem
 
 			variant[6] = action.WindowMode;
 			variant[7] = action.TargetLocation;
-			Object qualification = server.ParseSetIfQualification(server.Session.CurrentRemoteForm, server.Session.CurrentLocalForm, action.Query);
-			variant[8] = qualification;
+			variant[8] = server.ParseSetIfQualification(server.Session.CurrentRemoteForm, server.Session.CurrentLocalForm, action.Query);
 			variant[9] = (action.NoMatchContinue ? 1 : 0);
 			variant[10] = (action.SuppressEmptyList ? 1 : 0);
 			variant[11] = ARTypeMgr.Instance.toVariant(action.Msg);
