@@ -54,8 +54,8 @@ namespace DORVIMEX.ARSystem
 			// The target server, form, qualification and match options are taken from the first
 			// assignment's entry at index [0,0,0], so every assignment is assumed to share one
 			// target.
-			Object[] rawValuePair = (Object[]) Util.GetAt(rawData, new int[] { 0, 0, 0 });
-			PushToServer  = (string) rawValuePair[0];
+			Object[] rawTarget = (Object[]) Util.GetAt(rawData, new int[] { 0, 0, 0 });
+			PushToServer  = (string) rawTarget[0];
 
 			// A "$...$" target uses the sample server. "*", "@" and the current server name keep
 			// the given server, and any other name switches to that server in the same session.
@@ -68,7 +68,7 @@ namespace DORVIMEX.ARSystem
 				server = server.Session.GetServer(PushToServer);
 			}
 
-			server.Session.CurrentRemoteForm = PushToForm = (string) rawValuePair[1];
+			server.Session.CurrentRemoteForm = PushToForm = (string) rawTarget[1];
 
 			// A "$...$" form resolves to the sample form. A null PushToForm throws here before the
 			// later null check is reached.
@@ -87,32 +87,32 @@ namespace DORVIMEX.ARSystem
 				}
 			}
 
-			PushIfQualification = server.FormatQualification(server.Session.CurrentRemoteForm, Util.GetAt(rawValuePair, new int[] { 2 }));
+			PushIfQualification = server.FormatQualification(server.Session.CurrentRemoteForm, Util.GetAt(rawTarget, new int[] { 2 }));
 			// Casting unboxes the values directly, so the raw data must hold them as uint or the
 			// cast throws.
-			NoMatchOption = (uint) rawValuePair[5];
-			MultiMatchOption = (uint) rawValuePair[6];
-			ArrayList tempFieldAssignments = new ArrayList();
+			NoMatchOption = (uint) rawTarget[5];
+			MultiMatchOption = (uint) rawTarget[6];
+			ArrayList fieldAssignments = new ArrayList();
 			Object[] rawValuePairs = (Object[]) Util.GetAt(rawData, new int[] { 0 });
 			
 			if (rawValuePairs != null && rawValuePairs.Length > 0)
 			{
-				foreach (Object rawValuePair1 in rawValuePairs)
+				foreach (Object rawValuePair in rawValuePairs)
 				{
-					Object[] rawFieldValuePair = (Object[]) Util.GetAt((Object[]) rawValuePair1, new int[] { 0 });
-					Object[] rawValuePair2 = (Object[]) Util.GetAt((Object[]) rawValuePair1, new int[] { 1 });
-					uint tempFid = (uint) Util.GetAt(rawFieldValuePair, new int[] { 4 });
+					Object[] rawField = (Object[]) Util.GetAt((Object[]) rawValuePair, new int[] { 0 });
+					Object[] rawAssignment = (Object[]) Util.GetAt((Object[]) rawValuePair, new int[] { 1 });
+					uint fieldId = (uint) Util.GetAt(rawField, new int[] { 4 });
 
 					// Field id 98 marks push by matching ids, and 97 marks set to defaults. Either
 					// one ends the loop, which is safe because each setter also resets
 					// FieldAssignments before the final assignment.
-					if (tempFid == (uint) 98)
+					if (fieldId == Constants.AR_LIKE_ID)
 					{
 						this.IsAssignmentsByMatchingIds = true;
 						break;
 					}
 
-					if (tempFid == (uint) 97)
+					if (fieldId == Constants.AR_SET_DEFAULTS_ID)
 					{
 						this.IsAssignmentSetToDefaults = true;
 						break;
@@ -120,52 +120,52 @@ namespace DORVIMEX.ARSystem
 
 					// The current field id is stored on the session so FormatAssignment can
 					// resolve the value for this field.
-					server.Session.CurrentFieldId = (uint) tempFid;
+					server.Session.CurrentFieldId = fieldId;
 
 					// Assignment types without a case, such as NULL, keep "" as their value.
-					Object field = "";
-					switch ((uint) Util.GetAt((Object[]) rawValuePair1, new int[] { 1, 0 }))
+					Object assignment = "";
+					switch ((uint) Util.GetAt((Object[]) rawValuePair, new int[] { 1, 0 }))
 					{
 							 // * NULL type does not have value assignment
 
 							 // * CHAR type assignment
 						case 1:
-							field = Util.ConvertFromARValue(((Object[]) Util.GetAt((Object[]) rawValuePair1, new int[] { 1, 1 })), false, true);
+							assignment = Util.ConvertFromARValue(((Object[]) Util.GetAt((Object[]) rawValuePair, new int[] { 1, 1 })), false, true);
 							break;
 
 							// * DISPLAY type assignment
 						case 3:
-							field = "$PROCESS$ " + (String) Util.GetAt((Object[]) rawValuePair1, new int[] { 1, 1 });
+							assignment = "$PROCESS$ " + (String) Util.GetAt((Object[]) rawValuePair, new int[] { 1, 1 });
 							break;
 
 							// * DDE type assignment
 
 						case 6:
-							String ddeViewID = (String) Util.GetAt((Object[]) rawValuePair1, new int[] { 1, 1, 0 });
-							String ddeFormName = (String) Util.GetAt((Object[]) rawValuePair1, new int[] { 1, 1, 1 });
-							String ddeQueryFieldID = (String) Util.GetAt((Object[]) rawValuePair1, new int[] { 1, 1, 2 });
-							String ddeTargetFieldID = (String) Util.GetAt((Object[]) rawValuePair1, new int[] { 1, 1, 4 });							
+							String ddeViewID = (String) Util.GetAt((Object[]) rawValuePair, new int[] { 1, 1, 0 });
+							String ddeFormName = (String) Util.GetAt((Object[]) rawValuePair, new int[] { 1, 1, 1 });
+							String ddeQueryFieldID = (String) Util.GetAt((Object[]) rawValuePair, new int[] { 1, 1, 2 });
+							String ddeTargetFieldID = (String) Util.GetAt((Object[]) rawValuePair, new int[] { 1, 1, 4 });							
 							// The result has the form "$DDE$ view;form;target" with ";query" added
 							// only when a query field id is present. For example, "$DDE$ v;F;7;3".
-							field = "$DDE$ " + ddeViewID + ";" + ddeFormName + ";" + ddeTargetFieldID + (ddeQueryFieldID.Length > 0 ? ";" : "") + ddeQueryFieldID;
+							assignment = "$DDE$ " + ddeViewID + ";" + ddeFormName + ";" + ddeTargetFieldID + (ddeQueryFieldID.Length > 0 ? ";" : "") + ddeQueryFieldID;
 							break;
 
 							// * PROCESS type assignment
 						case 8:
-							field = "$" + Util.GetAt((Object) rawValuePair1, new int[] { 1, 1, 2 }).ToString() + "$";
+							assignment = "$" + Util.GetAt(rawValuePair, new int[] { 1, 1, 2 }).ToString() + "$";
 							break;
 
 							// * VALUE type assignment
 						case 2:
 						case 4:
 						case 5:
-							field = server.EncodeAssignment(rawValuePair2);
-							field = server.FormatAssignment(server.Session.CurrentRemoteForm, server.Session.CurrentFieldId, server.Session.CurrentLocalForm, field);							
+							assignment = server.EncodeAssignment(rawAssignment);
+							assignment = server.FormatAssignment(server.Session.CurrentRemoteForm, server.Session.CurrentFieldId, server.Session.CurrentLocalForm, assignment);							
 							break;
 
 							// * CASETOCASE type assignment
 						case 7:
-							field = "$" + Util.GetAt((Object) rawValuePair1, new int[] { 1, 1, 2 }).ToString() + "$";
+							assignment = "$" + Util.GetAt(rawValuePair, new int[] { 1, 1, 2 }).ToString() + "$";
 							break;
 
 						default:
@@ -175,10 +175,10 @@ namespace DORVIMEX.ARSystem
 
 					// Each entry is a two-element array holding the field id and the encoded
 					// value.
-					tempFieldAssignments.Add(new Object[] { tempFid, field });
+					fieldAssignments.Add(new Object[] { fieldId, assignment });
 				}
 			}
-			this.FieldAssignments = tempFieldAssignments;
+			this.FieldAssignments = fieldAssignments;
 		}
 
 		/// <summary>
