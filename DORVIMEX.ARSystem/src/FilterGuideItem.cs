@@ -9,7 +9,7 @@ namespace DORVIMEX.ARSystem { using System; using System.Runtime.InteropServices
 		public string Value;
 		public bool IsLabel;
 
-		public FilterGuideItem(string actLink) : this(actLink, false) { }
+		public FilterGuideItem(string name) : this(name, false) { }
 		public FilterGuideItem(string val, bool isLabel)
         {
 			this.Value = val;

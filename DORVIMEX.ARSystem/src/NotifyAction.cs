@@ -56,7 +56,7 @@ public class NotifyAction : Action
         this.FieldIdList        = ARTypeMgr.Instance.ArrayListFromVariant(
                                         Type.GetType("System.UInt32"),
                                         (object[])Util.GetAt(rawData,7),
-                                        (Server)null);
+                                        null);
         this.NotifyBehavior     = (uint)Util.GetAt(rawData,8);
         this.NotifyPermission   = (uint)Util.GetAt(rawData,9);
     }
