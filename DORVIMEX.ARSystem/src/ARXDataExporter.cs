@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
-using DORVIMEX.ARSControlClassTypeLib;
 using DORVIMEX.ARSystem;
 using System.Text;
 
@@ -50,7 +49,7 @@ namespace DORVIMEX.ARSystem
 			arxHeader.Append("FIELDS");
 
 			foreach (string fieldName in fieldNames)
-				if(((Field)fieldsMap[fieldName]).Id != (uint)arsConst.AR_CORE_STATUS_HISTORY)
+				if(((Field)fieldsMap[fieldName]).Id != (uint)Constants.AR_CORE_STATUS_HISTORY)
 					arxHeader.AppendFormat(" \"{0}\"", 
 					Util.EscapeFieldNameForARX(fieldName));
 				else
@@ -106,7 +105,7 @@ namespace DORVIMEX.ARSystem
 					// values must be quoted with brackets...
 					dataString = ARXCharWriter.EscapeString(dataString);
 				}
-				else if (field.Id == (uint)arsConst.AR_CORE_STATUS_HISTORY)
+				else if (field.Id == (uint)Constants.AR_CORE_STATUS_HISTORY)
 				{
 					// string and (int)User and Time encoding
 					StatusHistory recordRecord = fieldVal as StatusHistory;		

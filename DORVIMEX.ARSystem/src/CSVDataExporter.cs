@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
-using DORVIMEX.ARSControlClassTypeLib;
 using DORVIMEX.ARSystem;
 using System.Text;
 
@@ -33,7 +32,7 @@ namespace DORVIMEX.ARSystem
 			for (int i = 0, n = fieldNames.Count; i < n; i++)
 			{
 				string fieldName = (string)fieldNames[i];
-				if(((Field)fieldsMap[fieldName]).Id != (uint)arsConst.AR_CORE_STATUS_HISTORY)
+				if(((Field)fieldsMap[fieldName]).Id != (uint)Constants.AR_CORE_STATUS_HISTORY)
 					header.AppendFormat("{0}{1}", 
 					Util.QuoteStringForCSV(fieldName), (i + 1 == n)? "": ",");
 				else
@@ -70,7 +69,7 @@ namespace DORVIMEX.ARSystem
 					fieldVal != Missing.Value) 
 				{
 					// handle statushistory type - special exception - time format
-					if (field.Id == (uint)arsConst.AR_CORE_STATUS_HISTORY)
+					if (field.Id == (uint)Constants.AR_CORE_STATUS_HISTORY)
 					{
 						StatusHistory statusRecord = fieldVal as StatusHistory;	
 						if (statusRecord != null)

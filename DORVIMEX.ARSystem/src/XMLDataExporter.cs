@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
-using DORVIMEX.ARSControlClassTypeLib;
 using DORVIMEX.ARSystem;
 using System.Text;
 using System.Xml;
@@ -195,7 +194,7 @@ namespace DORVIMEX.ARSystem
 				w.WriteStartElement("field");
 				// The status history field is written under a fixed default label instead of its
 				// form name, matching the ARX and CSV headers.
-				if(((Field)fieldsMap[fieldName]).Id != (uint)arsConst.AR_CORE_STATUS_HISTORY)
+				if(((Field)fieldsMap[fieldName]).Id != (uint)Constants.AR_CORE_STATUS_HISTORY)
 					w.WriteElementString("name", fieldName);
 				else
 					w.WriteElementString("name", DataExporter.LABEL_STATUS_HISTORY_DEFAULT_LABEL);
@@ -241,7 +240,7 @@ namespace DORVIMEX.ARSystem
 					fieldVal != Missing.Value) 
 				{
 					// handle statushistory type - special exception - time format
-					if (field.Id == (uint)arsConst.AR_CORE_STATUS_HISTORY)
+					if (field.Id == (uint)Constants.AR_CORE_STATUS_HISTORY)
 					{
 						StatusHistory statusRecord = fieldVal as StatusHistory;	
 						if (statusRecord != null)
@@ -272,7 +271,7 @@ namespace DORVIMEX.ARSystem
 						// DownloadAttachmentField to folder, variable is path to file
 						w.WriteStartElement("attach_value");
 						w.WriteStartElement("attach_loc");
-						w.WriteElementString("loc_type", ((int)arsConst.AR_LOC_FILENAME).ToString());
+						w.WriteElementString("loc_type", Constants.AR_LOC_FILENAME.ToString());
 
 						// This is set before the download so the caller knows an attachment folder
 						// was used even if the download fails.
@@ -300,7 +299,7 @@ namespace DORVIMEX.ARSystem
 						// throws, the same number is used again for the next attachment.
 						attachValCount++;
 					} // Attachment
-					else if (field.DataType == (uint)arsConst.AR_DATA_TYPE_CURRENCY)
+					else if (field.DataType == (uint)Constants.AR_DATA_TYPE_CURRENCY)
 					{					
 						CurrencyValue cv = (CurrencyValue)fieldVal;
 						w.WriteStartElement("currency");
