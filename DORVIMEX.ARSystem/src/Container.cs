@@ -325,7 +325,7 @@ namespace DORVIMEX.ARSystem
         {
             ArrayList retval = new ArrayList();
             int index = FindItemIndexByRefType(anchoredRefType);
-            bool refTypeFound =false;
+            bool groupMismatch =false;
             if (index != -1 && !anchorRepeats) {
                 index++;
             }
@@ -339,13 +339,13 @@ namespace DORVIMEX.ARSystem
                     // A mismatch throws away the partial group, so only complete groups are
                     // returned.
                     if ((reference == null) || reference.ReferenceType != refTypes[i]) {
-                        refTypeFound = true;
+                        groupMismatch = true;
                         break;
                     } else {
                         refs.Add(reference);
                     }
                 }
-                if (refTypeFound) {
+                if (groupMismatch) {
                     break;
                 } 
                 retval.Add(refs);
