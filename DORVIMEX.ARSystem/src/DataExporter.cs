@@ -327,8 +327,8 @@ namespace DORVIMEX.ARSystem
             // retrieve all the data fields on the form            
             ArrayList dataFieldNames = new ArrayList();
             // Field IDs are sorted so the retrieved columns come in ascending ID order; fieldIds
-            // at line 811 is built from this same list.
-            ArrayList dataFieldIds = server.GetListField(formName, 1);
+            // below is built from this same list.
+            ArrayList dataFieldIds = server.GetListField(formName, (uint)ARFieldType.AR_FIELD_DATA);
             dataFieldIds.Sort();
             
             Hashtable dataFieldsMap = new Hashtable(dataFieldIds.Count);
@@ -351,7 +351,7 @@ namespace DORVIMEX.ARSystem
             EntryListFieldList fieldList = new EntryListFieldList();
             // Only field 1 is requested for the listing; full values are fetched later per batch
             // with GetMultipleEntries.
-            fieldList.AddField(1, 1, " ");
+            fieldList.AddField(Constants.AR_CORE_ENTRY_ID, 1, " ");
             
             int numMatch;
             // The 999999999 limit asks for practically every matching entry in one call; paging
@@ -361,7 +361,7 @@ namespace DORVIMEX.ARSystem
                 qualification,
                 fieldList,
                 0,
-                999999999,
+                Constants.AR_MAX_RETRIEVE_ALL_MATCHES,
                 out numMatch,
                 null,
                 vuiName,
@@ -412,9 +412,9 @@ namespace DORVIMEX.ARSystem
                 // retrieve the field values
                 ArrayList entryFieldValCollection = server.GetMultipleEntries(formName, batchEntryIdList, fieldIds);
 
-                foreach (EntryFieldValue i2 in entryFieldValCollection)
+                foreach (EntryFieldValue entry in entryFieldValCollection)
                 {
-                    int result = ExportEntry(server, writer, formName, dataFieldNames, dataFieldsMap, i2,
+                    int result = ExportEntry(server, writer, formName, dataFieldNames, dataFieldsMap, entry,
                         attachValAbsFolder, attachValRelFolderPath,
                         ref hasAttachVal, ref attachValCount, ref numExported, ref numFailed, ref numSkipped);
                     // Only -2 ends the export; -1 (skipped) and 0 continue with the next entry.
@@ -544,7 +544,7 @@ namespace DORVIMEX.ARSystem
                     f = server.GetField(formName, fieldId);                    
                     // Fields whose FieldOption is 4 are left out of the names and the map but stay
                     // in dataFieldIds, so their values are still fetched.
-                    if (4 != f.FieldOption)
+                    if (Constants.AR_FIELD_OPTION_DISPLAY != f.FieldOption)
                     {
                         dataFieldNames.Add(f.Name);
                         dataFieldsMap.Add(f.Name, f);
