@@ -53,8 +53,7 @@ namespace DORVIMEX.ARSystem
 		internal static DisplayInstance createInstance(Object[] rawData, Server server)
 		{
 			// Key taken from element 0 and value from element 1 of each raw pair.
-			IDictionary dictInst = (IDictionary)ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(DisplayInstance), "System.Int32", new int[] { 0 }, "ARPropValue", new int[] { 1 }, rawData, server);
-			return (DisplayInstance)dictInst;
+			return (DisplayInstance)ARTypeMgr.Instance.BuildCustomDictionaryFromVariant(typeof(DisplayInstance), "System.Int32", new int[] { 0 }, "ARPropValue", new int[] { 1 }, rawData, server);
 		}
 
 
@@ -161,12 +160,12 @@ namespace DORVIMEX.ARSystem
 			get
 			{
 				// Property 20 is the label; a missing property reads as an empty string.
-				object label = GetProperty(20);
+				object label = GetProperty(Constants.AR_DPROP_LABEL);
 				return (label == null) ? "" : label.ToString();
 			}
 			set
 			{
-				SetProperty(20, value);
+				SetProperty(Constants.AR_DPROP_LABEL, value);
 			}
 		}
 
@@ -174,28 +173,28 @@ namespace DORVIMEX.ARSystem
 		{
 			get
 			{
-				object visible = GetProperty(4);
+				object visible = GetProperty(Constants.AR_DPROP_VISIBLE);
 				// Any non-zero stored value counts as visible; a missing property counts as
 				// hidden.
 				return (visible != null && Convert.ToUInt32(visible) != 0);
 			}
 			set
 			{
-				SetProperty(4, (value) ? 1 : 0);
+				SetProperty(Constants.AR_DPROP_VISIBLE, (value) ? 1 : 0);
 			}
 		}
 		public EnableOption Enabled
 		{
 			get
 			{
-				object enabled = GetProperty(5);
+				object enabled = GetProperty(Constants.AR_DPROP_ENABLE);
 				// A stored integer outside the enum range is cast without checking and returns an
 				// undefined option.
 				return (enabled == null) ? EnableOption.Default : (EnableOption)Convert.ToInt32(enabled);
 			}
 			set
 			{
-				SetProperty(5, Convert.ToInt32(value));
+				SetProperty(Constants.AR_DPROP_ENABLE, Convert.ToInt32(value));
 			}
 		}
 
@@ -203,12 +202,12 @@ namespace DORVIMEX.ARSystem
 		{
 			get
 			{
-				object justif = GetProperty(90);
+				object justif = GetProperty(Constants.AR_DPROP_JUSTIFY);
 				return (justif == null) ? JustificationOption.Default : (JustificationOption)Convert.ToInt32(justif);
 			}
 			set
 			{
-				SetProperty(90, Convert.ToInt32(value));
+				SetProperty(Constants.AR_DPROP_JUSTIFY, Convert.ToInt32(value));
 			}
 		}
 
@@ -216,12 +215,12 @@ namespace DORVIMEX.ARSystem
 		{
 			get
 			{
-				object align = GetProperty(91);
+				object align = GetProperty(Constants.AR_DPROP_ALIGN);
 				return (align == null) ? AlignmentOption.Default : (AlignmentOption)Convert.ToInt32(align);
 			}
 			set
 			{
-				SetProperty(91, Convert.ToInt32(value));
+				SetProperty(Constants.AR_DPROP_ALIGN, Convert.ToInt32(value));
 			}
 		}
 
@@ -229,12 +228,12 @@ namespace DORVIMEX.ARSystem
 		{
 			get
 			{
-				object lblColorText = GetProperty(24);
+				object lblColorText = GetProperty(Constants.AR_DPROP_LABEL_COLOR_TEXT);
 				return (lblColorText == null) ? "" : lblColorText.ToString();
 			}
 			set
 			{
-				SetProperty(24, value);
+				SetProperty(Constants.AR_DPROP_LABEL_COLOR_TEXT, value);
 			}
 		}
 
@@ -242,12 +241,12 @@ namespace DORVIMEX.ARSystem
 		{
 			get
 			{
-				object lblFontStyle = GetProperty(22);
+				object lblFontStyle = GetProperty(Constants.AR_DPROP_LABEL_FONT_STYLE);
 				return (lblFontStyle == null) ? "" : lblFontStyle.ToString();
 			}
 			set
 			{
-				SetProperty(22, value);
+				SetProperty(Constants.AR_DPROP_LABEL_FONT_STYLE, value);
 			}
 		}
 
@@ -255,7 +254,7 @@ namespace DORVIMEX.ARSystem
 		{
 			get
 			{
-				object lblFontSize = GetProperty(23);
+				object lblFontSize = GetProperty(Constants.AR_DPROP_LABEL_FONT_SIZE);
 				// A missing size reads as 0, which cannot be told apart from a stored 0.
 				return (lblFontSize == null) ? 0 : Convert.ToUInt32(lblFontSize);
 			}
@@ -263,7 +262,7 @@ namespace DORVIMEX.ARSystem
 			{
 				// Stored as a boxed uint, while the enum setters store boxed ints; readers convert
 				// either way.
-				SetProperty(23, value);
+				SetProperty(Constants.AR_DPROP_LABEL_FONT_SIZE, value);
 			}
 		}
 
@@ -301,7 +300,7 @@ namespace DORVIMEX.ARSystem
 			{
 				// Merges into the current map and never clears it, so keys missing from value
 				// stay. Keys are normalised to Int32.
-				foreach (DictionaryEntry entry in (IDictionary)value)
+				foreach (DictionaryEntry entry in value)
 				{
 					Dictionary[Convert.ToInt32(entry.Key)] = entry.Value;
 				}
