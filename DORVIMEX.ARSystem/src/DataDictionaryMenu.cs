@@ -43,9 +43,9 @@ namespace DORVIMEX.ARSystem
 			// null, which Menu.createInstance passes on.
 			switch ((uint) Util.GetAt(rawData, new Int32[] {5, 1, 3}))
 			{
-				case 1:
+				case Constants.AR_CHAR_MENU_DD_FORM:
 					return new FormDataDictionaryMenu(rawData, server);
-				case 2:
+				case Constants.AR_CHAR_MENU_DD_FIELD:
 					return new FieldDataDictionaryMenu(rawData, server);
 				default:
 					return null;
