@@ -191,7 +191,7 @@ namespace DORVIMEX.ARSystem
 			// Passes no list-field list, so only entry IDs and descriptions come back; each object
 			// then fetches its own record.
 			ArrayList entries = server.GetListEntry(formName, 
-				qualification, (EntryListFieldList)null, firstRetrieve, maxRetrieve, out numMatches, sortInfoList, 
+				qualification, null, firstRetrieve, maxRetrieve, out numMatches, sortInfoList, 
 				vuiName, useLocale);
 
 			ArrayList list = new ArrayList(entries.Count);
@@ -280,7 +280,7 @@ namespace DORVIMEX.ARSystem
 			{
 				// Field 15 is left out of the query list. j counts skipped entries, so kept IDs
 				// shift left. For example, [1, 15, 7] gives [1, 7].
-				if (allFields[i] == 15)
+				if (allFields[i] == Constants.AR_CORE_STATUS_HISTORY)
 				{
 					j++;
 				}
