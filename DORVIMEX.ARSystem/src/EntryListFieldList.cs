@@ -62,19 +62,19 @@ namespace DORVIMEX.ARSystem
 
 
 		/// <summary>Appends an EntryListField onto the end of the collection</summary>
-		/// <param name="action">the EntryListField to add into the collection</param>
-		public void Add(EntryListField action)
+		/// <param name="field">the EntryListField to add into the collection</param>
+		public void Add(EntryListField field)
 		{
-			List.Add(action);
+			List.Add(field);
 		}
 
 
 		/// <summary>Removes an EntryListField from the collection</summary>
-		/// <param name="action">the EntryListField to remove from the collection</param>
-		public void Remove(EntryListField action)
+		/// <param name="field">the EntryListField to remove from the collection</param>
+		public void Remove(EntryListField field)
 		{
 			// Matches by reference equality, since EntryListField does not override Equals.
-			List.Remove(action);
+			List.Remove(field);
 		}
 
 
