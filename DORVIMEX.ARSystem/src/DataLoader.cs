@@ -179,7 +179,6 @@ namespace DORVIMEX.ARSystem
 
 		internal void OnLoadDataLine(object sender, LoadDataLineEventArgs e)
 		{
-			TupleDataLoader dl = (TupleDataLoader)sender;
 			// just adding...
 			_tuples.Add(LineParts(e.DataLine));
 		}
@@ -212,8 +211,7 @@ namespace DORVIMEX.ARSystem
 		{
 			// Split keeps empty parts. For example, "a||b" gives the three parts a, empty and b,
 			// each trimmed.
-			string tmp = str;
-			string[] strArr = tmp.Split('|');
+			string[] strArr = str.Split('|');
 
 			for (int i = 0, n = strArr.Length; i < n; i++ )
 				strArr[i] = strArr[i].Trim();
@@ -247,7 +245,6 @@ namespace DORVIMEX.ARSystem
 
 		internal void OnLoadDataLine(object sender, LoadDataLineEventArgs e)
 		{
-			DictionaryDataLoader dl = (DictionaryDataLoader)sender;
 			// dataline is always | delimited tabele
 			ArrayList lineParts = TupleDataLoader.LineParts(e.DataLine);
 			// the first part is the key
@@ -256,7 +253,6 @@ namespace DORVIMEX.ARSystem
 
 		internal void OnAfterLoaded(object sender, AfterLoadedEventArgs e)
 		{
-			DictionaryDataLoader dl = (DictionaryDataLoader)sender;
 		}
 
 
@@ -266,8 +262,7 @@ namespace DORVIMEX.ARSystem
 		// Tabeled line separated by the '|' characters
 		private ArrayList LineParts(string str)
 		{
-			string tmp = str;
-			string[] strArr = tmp.Split('|');
+			string[] strArr = str.Split('|');
 
 			for (int i = 0, n = strArr.Length; i < n; i++ )
 				strArr[i] = strArr[i].Trim();
