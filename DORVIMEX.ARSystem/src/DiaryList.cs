@@ -129,10 +129,9 @@ namespace DORVIMEX.ARSystem
 				encoded += '\x04';
 				encoded += diaryEntry.User;
 				encoded += '\x04';
-				String text = diaryEntry.Text;
 				// Text is not escaped; a \x04 inside it is rejoined on decode, but a \x03 splits
 				// the entry in two.
-				encoded += text;
+				encoded += diaryEntry.Text;
 				encoded += '\x03';
 			}
 			return encoded;
@@ -168,8 +167,7 @@ namespace DORVIMEX.ARSystem
 						String user = fields[1];
 						String text = Util.GetCombinedStringFromParts(fields, 2, '\x04');
 
-						DiaryEntry diaryEntry = new DiaryEntry(user, time, text);
-						result.Add(diaryEntry);
+						result.Add(new DiaryEntry(user, time, text));
 					}
 					else
 					{
