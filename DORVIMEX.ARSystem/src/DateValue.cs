@@ -39,10 +39,9 @@ namespace DORVIMEX.ARSystem
 		}
 		public override string ToString()
 		{
-			string format = "{0}-{1}-{2}{3}";
 			// A negative year prints as its absolute value with a " BC" suffix, so year -44, month
 			// 3, day 15 gives "44-3-15 BC". Parts are not zero-padded.
-			return String.Format(format, Math.Abs(year), month, day, (year < 0) ? " BC" : "");
+			return String.Format("{0}-{1}-{2}{3}", Math.Abs(year), month, day, (year < 0) ? " BC" : "");
 		}
 
 		public int Year
