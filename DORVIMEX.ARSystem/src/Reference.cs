@@ -101,10 +101,9 @@ namespace DORVIMEX.ARSystem
             }
             else
             {
-                Reference v = r as Reference;
                 values[3] = new object[] {
 					0,
-					ARTypeMgr.Instance.toVariant(v.Name)
+					ARTypeMgr.Instance.toVariant(r.Name)
 				};
             }
             return values;
@@ -204,9 +203,7 @@ namespace DORVIMEX.ARSystem
             {
                 return given;
             }
-            object o = Reference.ToVariant(given, server);
-            object[] values = (object[])o;
-            return values;
+            return (object[])Reference.ToVariant(given, server);
         }
 
         public ArrayList PermittedGroups

@@ -42,9 +42,7 @@ namespace DORVIMEX.ARSystem {
 			}
 
 			// Adds nothing to the base conversion; the subclass branch there handles this type.
-			object returnVal  = SetFieldsAction.ToVariant(given, server);
-			object[] retVal = (object[])returnVal;
-			return retVal;
+			return (object[])SetFieldsAction.ToVariant(given, server);
 		}
 	}
 }

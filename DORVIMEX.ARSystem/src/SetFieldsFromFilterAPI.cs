@@ -50,9 +50,7 @@ namespace DORVIMEX.ARSystem {
 			}
 			// All conversion for this type happens in the base method's SetFieldsFromFilterAPI
 			// branch, which writes the service name and the input values.
-			object returnVal  = SetFieldsAction.ToVariant(given, server);
-			object[] retVal = (object[])returnVal;
-			return retVal;
+			return (object[])SetFieldsAction.ToVariant(given, server);
 		}
 		/// <summary>
 		/// Name of the filter API service called.

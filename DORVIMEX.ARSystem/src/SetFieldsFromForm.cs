@@ -42,9 +42,7 @@ namespace DORVIMEX.ARSystem {
 				return given;
 			}
 			// All conversion for this type happens in the base method's SetFieldsFromForm branch.
-			object returnVal  = SetFieldsAction.ToVariant(given, server);
-			object[] retVal = (object[])returnVal;
-			return retVal;
+			return (object[])SetFieldsAction.ToVariant(given, server);
 		}
 
 		/// <summary>

@@ -43,9 +43,7 @@ namespace DORVIMEX.ARSystem {
 			}
 			// All conversion for this type happens in the base method's SetFieldsFromSQL branch,
 			// which forces the server to "@".
-			object returnVal  = SetFieldsAction.ToVariant(given, server);
-			object[] retVal = (object[])returnVal;
-			return retVal;
+			return (object[])SetFieldsAction.ToVariant(given, server);
 		}
 		/// <summary>
 		/// Returns or sets the sql command.
