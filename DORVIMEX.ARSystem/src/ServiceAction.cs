@@ -88,14 +88,14 @@ namespace DORVIMEX.ARSystem
 						
 			// BuildFieldAssignmentList requires these outputs; both calls write them and the
 			// results are never read.
-			bool InputFieldMapper, OutputFieldMapper;	// just used to satisfy the call (plays a role during apply)
+			bool byLikeIds, isSetToDefaults;	// just used to satisfy the call (plays a role during apply)
             this.InputFieldMapping = Util.BuildFieldAssignmentList
                 (
                     Util.GetAt(rawData, new int [] { 3 }),
                     server.Session.GetServer(server.Session.SecondaryServerName),
                     server.Session.CurrentLocalForm,
                     server.Session.CurrentRemoteForm,
-                    out InputFieldMapper, out OutputFieldMapper
+                    out byLikeIds, out isSetToDefaults
                 );
          
 
@@ -109,7 +109,7 @@ namespace DORVIMEX.ARSystem
                     server.Session.GetServer(server.Session.SecondaryServerName),
                     server.Session.CurrentLocalForm,
                     server.Session.CurrentRemoteForm,
-                    out InputFieldMapper, out OutputFieldMapper
+                    out byLikeIds, out isSetToDefaults
                 );
      
 			// The sample server and form are copied raw; they are not resolved here.

@@ -113,16 +113,16 @@ namespace DORVIMEX.ARSystem {
 				case AssignTypeFunction:
 					// For value, field, arithmetic and function types, element 1 of the found
 					// struct holds server name at 0 and form name at 1.
-					string tmp = (string)Util.GetAt(fieldAssignStruct, new int[] {1, 0});
-					string tmp1 = (string)Util.GetAt(fieldAssignStruct, new int[] {1, 1});
+					string fromServer = (string)Util.GetAt(fieldAssignStruct, new int[] {1, 0});
+					string fromForm = (string)Util.GetAt(fieldAssignStruct, new int[] {1, 1});
 					// Only a named server other than this one switches the session to that server;
 					// "*" and "@" keep the current one.
-					if (tmp != "*" && tmp != "@" && tmp != server.ServerName)
+					if (fromServer != "*" && fromServer != "@" && fromServer != server.ServerName)
 					{
-						server = server.Session.GetServer(tmp);
+						server = server.Session.GetServer(fromServer);
 					}
 					// A form of "*" or "@" reads from the current screen rather than another form.
-					if (tmp1 == "*" || tmp1 == "@")
+					if (fromForm == "*" || fromForm == "@")
 					{
 						returnVal = new SetFieldsFromCurrent(rawData, server);
 					}
@@ -130,8 +130,8 @@ namespace DORVIMEX.ARSystem {
 					{
 						// Set before constructing, since the base constructor resolves these
 						// session names.
-						server.Session.SecondaryServerName = tmp;
-						server.Session.CurrentRemoteForm = tmp1;
+						server.Session.SecondaryServerName = fromServer;
+						server.Session.CurrentRemoteForm = fromForm;
 				    SetFieldsFromForm returnFromFormAction = new SetFieldsFromForm(rawData, server);
 
 	    			    // Resolved again after construction because the constructor may leave a
@@ -157,8 +157,8 @@ namespace DORVIMEX.ARSystem {
 						returnVal = returnFromFormAction;
 						// The raw names are stored, not the resolved ones, so placeholders survive
 						// a round trip through ToVariant.
-						returnVal.FromServer = tmp;
-						returnVal.ReadValuesFrom = tmp1;
+						returnVal.FromServer = fromServer;
+						returnVal.ReadValuesFrom = fromForm;
 					}
 					break;
 				case AssignTypeSql:
@@ -355,7 +355,6 @@ namespace DORVIMEX.ARSystem {
 			object[] curRetVal;
 			uint otherAssignType;
 			object[] funcAssigns;
-			object[] retVal;
 			
 			if(holderTypStr.Equals("ARFieldAssignStruct"))
 			{
@@ -399,8 +398,7 @@ namespace DORVIMEX.ARSystem {
 					curRetVal = (GetFirstARAssignFieldStruct("ARAssignStruct", (object[])funcAssign));
 					if(curRetVal != null)
 					{
-						retVal = curRetVal;
-						return retVal;
+						return curRetVal;
 					}
 				}
 			}
@@ -412,8 +410,7 @@ namespace DORVIMEX.ARSystem {
 																(object[])fieldAssign));
 					if(curRetVal != null)
 					{
-						retVal = curRetVal;
-						return retVal;
+						return curRetVal;
 					}
 				}
 			}
