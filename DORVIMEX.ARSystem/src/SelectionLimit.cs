@@ -47,32 +47,32 @@ namespace DORVIMEX.ARSystem
         /// </summary>
         internal static SelectionLimit createInstance(object[] rawData, Server server)
         {
-            SelectionLimit e = new SelectionLimit();
+            SelectionLimit limit = new SelectionLimit();
             
             // The raw value is cast straight to the enum, so an unknown number is kept as is
             // rather than rejected.
-            e.Style =  (SelectionLimit.LimitStyle) Convert.ToUInt32(Util.GetAt(rawData, new int[]{0}));
+            limit.Style =  (SelectionLimit.LimitStyle) Convert.ToUInt32(Util.GetAt(rawData, new int[]{0}));
 
-            ArrayList i = null;
+            ArrayList values = null;
 
             // The shape of element 1 depends on the style, so the style must be set before the
             // values are read.
-            switch ((int)e.Style) 
+            switch (limit.Style) 
             {
                 // Style 1 (Regular) carries its values as an array of unsigned 64-bit numbers.
-                case 1:
-                    i = ARTypeMgr.Instance.ArrayListFromVariant<UInt64[]>((UInt64[])Util.GetAt(rawData, new int[]{1}), server);
+                case SelectionLimit.LimitStyle.Regular:
+                    values = ARTypeMgr.Instance.ArrayListFromVariant<UInt64[]>((UInt64[])Util.GetAt(rawData, new int[]{1}), server);
                     break;
                 // Style 2 (Custom) carries its values as an array of objects.
-                case 2:
-                    i = ARTypeMgr.Instance.ArrayListFromVariant<object[]>((object[])Util.GetAt(rawData, new int[]{1}), server);
+                case SelectionLimit.LimitStyle.Custom:
+                    values = ARTypeMgr.Instance.ArrayListFromVariant<object[]>((object[])Util.GetAt(rawData, new int[]{1}), server);
                     break;
             }
 
             // Any other style leaves Values null.
-            e.Values = i;
+            limit.Values = values;
 
-            return e;
+            return limit;
         }
         public SelectionLimit.LimitStyle Style 
         {

@@ -124,13 +124,13 @@ namespace DORVIMEX.ARSystem {
 		{
 			string encoded = "";
 
-			System.DateTime Jan1900 = new DateTime (1970,1 ,1 , 0,0,0);//UTC
+			System.DateTime epoch = new DateTime (1970,1 ,1 , 0,0,0);//UTC
 			foreach (StatusHistoryItem item in this)
 			{
 				if (item.Time != DateTime.MaxValue)
 				{
 					// Example: 1970-01-01 00:01:40 with user "a" encodes as "100\x004a\x003".
-					TimeSpan ts = item.Time - Jan1900;
+					TimeSpan ts = item.Time - epoch;
 					// Whole seconds only, as Decode's unsigned integer parse expects.
 					encoded += (uint)ts.TotalSeconds;
 					encoded += '\x004';
