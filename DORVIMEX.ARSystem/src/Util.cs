@@ -337,7 +337,7 @@ namespace DORVIMEX.ARSystem
 			foreach (object item in list)
 			{
 				string label = (string)GetAt(item, 0);
-				if (Convert.ToInt32(GetAt(item, 1)) == 2)
+				if (Convert.ToInt32(GetAt(item, 1)) == Constants.AR_MENU_TYPE_MENU)
 				{
 					items.Add(new MenuItem(label, BuildExpMenuResponse((object[])GetAt(item, 2))));
 				}

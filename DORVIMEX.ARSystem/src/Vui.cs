@@ -200,9 +200,9 @@ namespace DORVIMEX.ARSystem
             {
                 // Returns an empty string, never null, when the property list is missing or has no
                 // entry 20.
-                if ((this.Properties != null) && this.Properties.Contains(20))
+                if ((this.Properties != null) && this.Properties.Contains(Constants.AR_DPROP_LABEL))
                 {
-                    return this.Properties[20].ToString();
+                    return this.Properties[Constants.AR_DPROP_LABEL].ToString();
                 }
                 return "";
             }
@@ -214,7 +214,7 @@ namespace DORVIMEX.ARSystem
                 {
                     this.Properties = new HybridDictionary();
                 }
-                this.Properties[20] = value;
+                this.Properties[Constants.AR_DPROP_LABEL] = value;
             }
         }
 

@@ -39,37 +39,37 @@ namespace DORVIMEX.ARSystem
         {
             switch (dataType)
             {
-                case 2:
+                case Constants.AR_DATA_TYPE_INTEGER:
                     return "INTEGER";
 
-                case 3:
+                case Constants.AR_DATA_TYPE_REAL:
                     return "REAL";
 
-                case 4:
+                case Constants.AR_DATA_TYPE_CHAR:
                     return "CHAR";
 
-                case 5:
+                case Constants.AR_DATA_TYPE_DIARY:
                     return "DIARY";
 
-                case 6:
+                case Constants.AR_DATA_TYPE_ENUM:
                     return "ENUM";
 
-                case 7:
+                case Constants.AR_DATA_TYPE_TIME:
                     return "TIME";
 
-                case 10:
+                case Constants.AR_DATA_TYPE_DECIMAL:
                     return "DECIMAL";
 
-                case 11:
+                case Constants.AR_DATA_TYPE_ATTACH:
                     return "ATTACH";
 
-                case 12:
+                case Constants.AR_DATA_TYPE_CURRENCY:
                     return "CURRENCY";
 
-                case 13:
+                case Constants.AR_DATA_TYPE_DATE:
                     return "DATE";
 
-                case 14:
+                case Constants.AR_DATA_TYPE_TIME_OF_DAY:
                     return "TIMEOFDAY";
             }
             return "U";
@@ -93,37 +93,37 @@ namespace DORVIMEX.ARSystem
         {
             switch (dataType)
             {
-                case 2:
+                case Constants.AR_DATA_TYPE_INTEGER:
                     return (XMLDataTypeWriter)factoryMap["INTEGER"];
 
-                case 3:
+                case Constants.AR_DATA_TYPE_REAL:
                     return (XMLDataTypeWriter)factoryMap["REAL"];
 
-                case 4:
+                case Constants.AR_DATA_TYPE_CHAR:
                     return (XMLDataTypeWriter)factoryMap["CHAR"];
 
-                case 5:
+                case Constants.AR_DATA_TYPE_DIARY:
                     return (XMLDataTypeWriter)factoryMap["DIARY"];
 
-                case 6:
+                case Constants.AR_DATA_TYPE_ENUM:
                     return (XMLDataTypeWriter)factoryMap["ENUM"];
 
-                case 7:
+                case Constants.AR_DATA_TYPE_TIME:
                     return (XMLDataTypeWriter)factoryMap["TIME"];
 
-                case 10:
+                case Constants.AR_DATA_TYPE_DECIMAL:
                     return (XMLDataTypeWriter)factoryMap["DECIMAL"];
 
-                case 11:
+                case Constants.AR_DATA_TYPE_ATTACH:
                     return (XMLDataTypeWriter)factoryMap["ATTACH"];
 
-                case 12:
+                case Constants.AR_DATA_TYPE_CURRENCY:
                     return (XMLDataTypeWriter)factoryMap["CURRENCY"];
 
-                case 13:
+                case Constants.AR_DATA_TYPE_DATE:
                     return (XMLDataTypeWriter)factoryMap["DATE"];
 
-                case 14:
+                case Constants.AR_DATA_TYPE_TIME_OF_DAY:
                     return (XMLDataTypeWriter)factoryMap["TIMEOFDAY"];
             }
             throw new Exception("XMLDataTypeWriter not defined for type " + dataType);
@@ -264,9 +264,9 @@ namespace DORVIMEX.ARSystem
                 int dVal = Convert.ToInt32(((object[])obj)[1]);
                 // Covers integer, enum, date, time and time-of-day codes; for any other code the
                 // whole array is passed to Convert.ToInt32 below.
-                if (((((type == 2) || (type == 6)) || (type == 13)) || (type == 7)) || (type == 14))
+                if (((((type == Constants.AR_DATA_TYPE_INTEGER) || (type == Constants.AR_DATA_TYPE_ENUM)) || (type == Constants.AR_DATA_TYPE_DATE)) || (type == Constants.AR_DATA_TYPE_TIME)) || (type == Constants.AR_DATA_TYPE_TIME_OF_DAY))
                 {
-                    return Convert.ToInt32(dVal).ToString();
+                    return dVal.ToString();
                 }
             }
             return Convert.ToInt32(obj).ToString();
