@@ -231,8 +231,8 @@ namespace DORVIMEX.ARSystem
 					
 				// Fields 102 and 123 are formatted by the server call whatever their value, null
 				// included, before the usual empty-value test.
-				if (field.Id == 102u ||
-					field.Id == 123u)
+				if (field.Id == (uint)Constants.AR_RESERV_PASSWORD ||
+					field.Id == (uint)Constants.AR_RESERV_ENCRYPTED_STRING)
 				{
 					dataString = server.SecondOperationTime(fieldVal, field.Id);
 				}
@@ -322,14 +322,14 @@ namespace DORVIMEX.ARSystem
 						DateTime baseDate = new DateTime(1970, 1, 1, 0, 0, 0);															
 						DiaryList dr = fieldVal as DiaryList;
 						
-						foreach (DiaryEntry dairyItem in dr)
+						foreach (DiaryEntry diaryItem in dr)
 						{
 							w.WriteStartElement("diary");
-							TimeSpan spanTime = dairyItem.Time - baseDate;
+							TimeSpan spanTime = diaryItem.Time - baseDate;
 							w.WriteElementString("date", spanTime.TotalSeconds.ToString());
-							w.WriteElementString("user", dairyItem.User);
+							w.WriteElementString("user", diaryItem.User);
 							// Diary text is escaped before being handed to WriteElementString.
-							w.WriteElementString("diary_content", XMLCharWriter.EscapeString(dairyItem.Text));
+							w.WriteElementString("diary_content", XMLCharWriter.EscapeString(diaryItem.Text));
 							w.WriteEndElement();
 						}               
 					} // Diary
