@@ -28,12 +28,12 @@ public abstract class Action
         server.Session.CurrentActionIndex++;
 		
 		// Convert.ToUInt32 throws if element 0 is negative, non-numeric or too large for a uint.
-		uint messageType = Convert.ToUInt32(Util.GetAt(rawData, 0));
+		uint actionType = Convert.ToUInt32(Util.GetAt(rawData, 0));
 		// Active links and the other object types number their actions differently. Code 2, for
 		// example, is SetFields here but FilterMessage in the other branch.
 		if(server.Session.CurrentObjectType == Server.ObjectType.ActiveLink)
         {
-			switch( messageType )
+			switch( actionType )
             {
                 // Code 0 produces no action. Callers must expect null entries.
                 case 0:
@@ -84,7 +84,7 @@ public abstract class Action
             }
         else
         {
-            switch( messageType )
+            switch( actionType )
             {
                 case 0:
                     return null;
