@@ -36,44 +36,44 @@ public abstract class Action
 			switch( actionType )
             {
                 // Code 0 produces no action. Callers must expect null entries.
-                case 0:
+                case (uint)ActiveLinkActionType.None:
                     return null;
-                case 1:
+                case (uint)ActiveLinkActionType.RunMacro:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(RunMacroAction),  rawData[1], server);
-                case 2:
+                case (uint)ActiveLinkActionType.SetFields:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(SetFieldsAction),  rawData[1], server);
-                case 3:
+                case (uint)ActiveLinkActionType.RunProcess:
                     // Run process is the one active-link case whose payload is wrapped in a
                     // one-element array before conversion. The other cases pass rawData[1] as it
                     // stands.
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(RunProcessAction),  new object[]{rawData[1]}, server);
-                case 4:
+                case (uint)ActiveLinkActionType.Message:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(MessageAction), rawData[1], server);
-                case 5:
+                case (uint)ActiveLinkActionType.ChangeField:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ChangeFieldAction), rawData[1], server);
-                case 6:
+                case (uint)ActiveLinkActionType.DDE:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(DDEAction), rawData[1], server);
-                case 7:
+                case (uint)ActiveLinkActionType.PushFields:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(PushFieldsAction), rawData[1], server);
-                case 8:
+                case (uint)ActiveLinkActionType.DirectSQL:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(DirectSqlAction), rawData[1], server);
-                case 9:
+                case (uint)ActiveLinkActionType.Automation:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(OleAutomationAction), rawData[1], server);
-                case 10:
+                case (uint)ActiveLinkActionType.OpenWindow:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(OpenWindowAction), rawData[1], server);
-                case 11:
+                case (uint)ActiveLinkActionType.CommitChanges:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(CommitChangesAction), rawData[1], server);
-                case 12:
+                case (uint)ActiveLinkActionType.CloseWindow:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(CloseWindowAction), rawData[1], server);
-                case 13:
+                case (uint)ActiveLinkActionType.CallGuide:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(CallGuideAction), rawData[1], server);
-                case 14:
+                case (uint)ActiveLinkActionType.ExitGuide:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ExitGuideAction), rawData[1], server);
-                case 15:
+                case (uint)ActiveLinkActionType.GotoGuideLabel:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(GotoGuideLabelAction), rawData[1], server);
-                case 16:
+                case (uint)ActiveLinkActionType.Wait:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(WaitAction), rawData[1], server);
-                case 17:
+                case (uint)ActiveLinkActionType.Goto:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(GotoAction), rawData[1], server);
                 case 18:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ServiceAction), rawData[1], server);
@@ -86,31 +86,31 @@ public abstract class Action
         {
             switch( actionType )
             {
-                case 0:
+                case (uint)FilterActionType.None:
                     return null;
-                case 1:
+                case (uint)FilterActionType.Notify:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(NotifyAction), rawData[1], server);
-                case 2:
+                case (uint)FilterActionType.Message:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(FilterMessageAction), rawData[1], server);
-                case 3:
+                case (uint)FilterActionType.Log:
                     // Log and RunProcess wrap their payload in a one-element array, unlike the
                     // other cases in this branch.
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(LogAction), new object[]{rawData[1]}, server);
-                case 4:
+                case (uint)FilterActionType.SetFields:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(SetFieldsAction), rawData[1], server);
-                case 5:
+                case (uint)FilterActionType.RunProcess:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(RunProcessAction), new object[]{rawData[1]}, server);
-                case 6:
+                case (uint)FilterActionType.PushFields:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(PushFieldsAction), rawData[1], server);
-                case 7:
+                case (uint)FilterActionType.DirectSQL:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(DirectSqlAction), rawData[1], server);
-                case 8:
+                case (uint)FilterActionType.Goto:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(GotoAction), rawData[1], server);
-                case 9:
+                case (uint)FilterActionType.CallGuide:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(CallGuideAction), rawData[1], server);
-                case 10:
+                case (uint)FilterActionType.ExitGuide:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ExitGuideAction), rawData[1], server);
-                case 11:
+                case (uint)FilterActionType.GotoGuideLabel:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(GotoGuideLabelAction), rawData[1], server);
                 case 12:
                     return (Action)ARTypeMgr.Instance.ObjectFromVariant(typeof(ServiceAction), rawData[1], server);
