@@ -12,7 +12,7 @@ public class AdminToolObjectOpener
 {
 	/// <summary>
 	/// The numeric type codes the admin tool expects. Each Open method passes one of these values
-	/// as a literal number.
+	/// as its number.
 	/// </summary>
 	private enum ServerObjectType
 	{
@@ -53,7 +53,7 @@ public class AdminToolObjectOpener
 		args[1] = serverName;
 		args[2] = name;
 		// 0 is the form (schema) type.
-		args[3] = 0;
+		args[3] = (int)ServerObjectType.SERVEROBJSCHEMA;
 
 		_EvalVoidReturn(args);
 	}
@@ -65,7 +65,7 @@ public class AdminToolObjectOpener
 		args[0] = "OpenObjectInAdminTool";
 		args[1] = serverName;
 		args[2] = name;
-		args[3] = 2;
+		args[3] = (int)ServerObjectType.SERVEROBJACTLINK;
 
 		_EvalVoidReturn(args);
 	}
@@ -77,7 +77,7 @@ public class AdminToolObjectOpener
 		args[0] = "OpenObjectInAdminTool";
 		args[1] = serverName;
 		args[2] = name;
-		args[3] = 3;
+		args[3] = (int)ServerObjectType.SERVEROBJMENU;
 
 		_EvalVoidReturn(args);
 	}
@@ -89,7 +89,7 @@ public class AdminToolObjectOpener
 		args[0] = "OpenObjectInAdminTool";
 		args[1] = serverName;
 		args[2] = name;
-		args[3] = 4;
+		args[3] = (int)ServerObjectType.SERVEROBJFILTER;
 
 		_EvalVoidReturn(args);
 	}
@@ -101,7 +101,7 @@ public class AdminToolObjectOpener
 		args[0] = "OpenObjectInAdminTool";
 		args[1] = serverName;
 		args[2] = name;
-		args[3] = 5;
+		args[3] = (int)ServerObjectType.SERVEROBJESCALATION;
 
 		_EvalVoidReturn(args);
 	}
@@ -114,7 +114,7 @@ public class AdminToolObjectOpener
 		args[1] = serverName;
 		args[2] = name;
 		// 9 is the active link guide type. It is distinct from the plain active link type, 2.
-		args[3] = 9;
+		args[3] = (int)ServerObjectType.SERVEROBJACTIVELINKGUIDE;
 
 		_EvalVoidReturn(args);
 	}
@@ -126,7 +126,7 @@ public class AdminToolObjectOpener
 		args[0] = "OpenObjectInAdminTool";
 		args[1] = serverName;
 		args[2] = name;
-		args[3] = 10;
+		args[3] = (int)ServerObjectType.SERVEROBJFILTERGUIDE;
 
 		_EvalVoidReturn(args);
 	}
@@ -138,7 +138,7 @@ public class AdminToolObjectOpener
 		args[0] = "OpenObjectInAdminTool";
 		args[1] = serverName;
 		args[2] = name;
-		args[3] = 11;
+		args[3] = (int)ServerObjectType.SERVEROBJAPPLICATION;
 
 		_EvalVoidReturn(args);
 	}
@@ -150,7 +150,7 @@ public class AdminToolObjectOpener
 		args[0] = "OpenObjectInAdminTool";
 		args[1] = serverName;
 		args[2] = name;
-		args[3] = 12;
+		args[3] = (int)ServerObjectType.SERVEROBJPACKINGLIST;
 
 		_EvalVoidReturn(args);
 	}
@@ -163,7 +163,7 @@ public class AdminToolObjectOpener
 		args[1] = serverName;
 		args[2] = name;
 		// 13 is the web service type.
-		args[3] = 13;
+		args[3] = (int)ServerObjectType.SERVEROBJWEBSERVICE;
 
 		_EvalVoidReturn(args);
 	}
