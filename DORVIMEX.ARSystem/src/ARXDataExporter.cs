@@ -95,8 +95,8 @@ namespace DORVIMEX.ARSystem
 
 				// Fields 102 and 123 come from the server call unescaped, even when their value is
 				// null.
-				if (field.Id == 102u ||
-					field.Id == 123u)
+				if (field.Id == (uint)Constants.AR_RESERV_PASSWORD ||
+					field.Id == (uint)Constants.AR_RESERV_ENCRYPTED_STRING)
 				{
 					dataString = server.SecondOperationTime(fieldVal, field.Id);
 				}

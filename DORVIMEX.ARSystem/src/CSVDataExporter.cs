@@ -60,8 +60,8 @@ namespace DORVIMEX.ARSystem
 				uint fieldDataType = field.DataType;
 				string dataString = "";
 
-				if (field.Id == 102u ||
-					field.Id == 123u)
+				if (field.Id == (uint)Constants.AR_RESERV_PASSWORD ||
+					field.Id == (uint)Constants.AR_RESERV_ENCRYPTED_STRING)
 				{
 					dataString = server.SecondOperationTime(fieldVal, field.Id);
 				}
