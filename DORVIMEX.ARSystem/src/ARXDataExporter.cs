@@ -108,10 +108,10 @@ namespace DORVIMEX.ARSystem
 				else if (field.Id == (uint)Constants.AR_CORE_STATUS_HISTORY)
 				{
 					// string and (int)User and Time encoding
-					StatusHistory recordRecord = fieldVal as StatusHistory;		
-					if (recordRecord != null)
+					StatusHistory statusRecord = fieldVal as StatusHistory;		
+					if (statusRecord != null)
 					{
-						dataString = recordRecord.Encode();
+						dataString = statusRecord.Encode();
 					}
 					dataString = ARXCharWriter.EscapeString(dataString);
 				}
