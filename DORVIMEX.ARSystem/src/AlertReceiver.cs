@@ -16,7 +16,7 @@ namespace DORVIMEX.ARSystem
 		#region Members
 
 		private int _alertPort = 0;
-		private int _cAlertPort = 0;
+		private int _configuredAlertPort = 0;
 		private Thread _threadProc = null;
 		private bool _stopListening = false;
 		private byte[] _ack = Encoding.ASCII.GetBytes("ack");
@@ -125,7 +125,7 @@ namespace DORVIMEX.ARSystem
 		public AlertReceiver(Server server, int portListen) : this(server)
 		{
 			_alertPort = portListen;
-			_cAlertPort = portListen;
+			_configuredAlertPort = portListen;
 		}
 
 		#endregion
@@ -204,7 +204,7 @@ namespace DORVIMEX.ARSystem
             Trace.WriteLine("ThreadProcedure");
             // Restores the configured port on every start. When that port is 0, a new
             // system-chosen port is taken each time.
-            _alertPort = _cAlertPort;
+            _alertPort = _configuredAlertPort;
             IPHostEntry hostInformation = Dns.Resolve("localhost");
             IPAddress localMachine = hostInformation.AddressList[0];
 
