@@ -103,7 +103,7 @@ namespace DORVIMEX.ARSystem
 			bool reportFormFlag = false;
 			bool packingListFlag = false;
 			string formsFormName = "";
-			string reportViewName = "";
+			string formsViewName = "";
 
 			string reportFilter = "";
 			string reportOverlayMatch = "";
@@ -211,11 +211,11 @@ namespace DORVIMEX.ARSystem
 						}
 						else if(formsViewFlag)
 						{
-							reportViewName = ((Reference)this._references[i]).Name;
+							formsViewName = ((Reference)this._references[i]).Name;
 							// IsPrimaryForm compares against PrimaryForm. The primary-form block
 							// must therefore come before the form entries, or no form is marked
 							// primary.
-							this._forms.Add(new ApplicationForm(formsFormName, reportViewName, this.PrimaryForm.CompareTo(formsFormName) == 0));
+							this._forms.Add(new ApplicationForm(formsFormName, formsViewName, this.PrimaryForm.CompareTo(formsFormName) == 0));
 							formsViewFlag = false;
 						}
 						break;
