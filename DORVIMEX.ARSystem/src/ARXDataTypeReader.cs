@@ -74,8 +74,7 @@ namespace DORVIMEX.ARSystem
       // "12 report.txt" gives "report.txt"; a value without a leading number and space is returned
       // whole.
       Regex nameRegex = new System.Text.RegularExpressions.Regex("^([0-9]+) (.*)$");
-      String name = nameRegex.Replace(val, "$2");
-      return name;
+      return nameRegex.Replace(val, "$2");
     }
   }
 

@@ -86,8 +86,7 @@ namespace DORVIMEX.ARSystem
 
 		override internal string WriteValue(object obj)
 		{
-			string text = obj.ToString();
-			return EscapeString(text);
+			return EscapeString(obj.ToString());
 		}
 	}
 	internal class ARXAttachmentWriter : ARXDataTypeWriter
@@ -123,10 +122,8 @@ namespace DORVIMEX.ARSystem
 		}
 		override internal string WriteValue(object obj)
 		{
-			CurrencyValue cur = (CurrencyValue)obj;
 			// The encoded currency string is quoted and escaped like a character value.
-			string var = cur.Encode();
-			return ARXCharWriter.EscapeString(var);
+			return ARXCharWriter.EscapeString(((CurrencyValue)obj).Encode());
 		}
 
 	}
@@ -191,8 +188,7 @@ namespace DORVIMEX.ARSystem
 		{
 			// The decimal goes through character escaping, so it is written as a quoted string
 			// rather than a bare number.
-			string val = Util.ToDecimal(obj).ToString();
-			return ARXCharWriter.EscapeString(val);
+			return ARXCharWriter.EscapeString(Util.ToDecimal(obj).ToString());
 		}
 	}
 

@@ -427,7 +427,7 @@ namespace DORVIMEX.ARSystem
 		#region properties
 		public string State
 		{
-			get { return (string)_state; }
+			get { return _state; }
 			set { _state = value; }
 		}
 

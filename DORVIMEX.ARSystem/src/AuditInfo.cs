@@ -35,8 +35,7 @@ namespace DORVIMEX.ARSystem
 
 		internal static AuditInfo createInstance(object[] rawData, DORVIMEX.ARSystem.Server s)
 		{
-			AuditInfo t = new AuditInfo(rawData, s);
-			return t;
+			return new AuditInfo(rawData, s);
 		}
 
 		internal static object ToVariant(object given, DORVIMEX.ARSystem.Server server)

@@ -43,8 +43,7 @@ namespace DORVIMEX.ARSystem
 
 		internal static ByteList createInstance(object[] rawData, DORVIMEX.ARSystem.Server s)
 		{
-			DORVIMEX.ARSystem.ByteList t = new ByteList(rawData, s);
-			return t;
+			return new ByteList(rawData, s);
 		}
 
 		internal static object ToVariant(object given, DORVIMEX.ARSystem.Server server)
