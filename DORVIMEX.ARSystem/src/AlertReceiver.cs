@@ -237,8 +237,7 @@ namespace DORVIMEX.ARSystem
                     if (onConnect != null)
                     {
                         Trace.WriteLine("Calling on connect");
-                        OnConnectEventArgs values = new OnConnectEventArgs(client.MyClient.RemoteEndPoint.ToString());
-                        onConnect(this, values);
+                        onConnect(this, new OnConnectEventArgs(client.MyClient.RemoteEndPoint.ToString()));
                     }
                     Trace.WriteLine("QueueUserWorkItem");
                     // Each accepted connection is read on a pool thread, so one slow source does
@@ -327,8 +326,7 @@ namespace DORVIMEX.ARSystem
                     // acknowledged but not passed to callers.
                     if (!alertMessage.SourceType.Equals(AlertMessage.AlertSourceType.FirstContactIndicator))
                     {
-                        OnDataReceivedEventArgs values = new OnDataReceivedEventArgs(client.MyClient.RemoteEndPoint.ToString(), alertMessage);
-                        onDataReceived(this, values);
+                        onDataReceived(this, new OnDataReceivedEventArgs(client.MyClient.RemoteEndPoint.ToString(), alertMessage));
                     }
 				}
 				catch (System.Exception e)
@@ -338,8 +336,7 @@ namespace DORVIMEX.ARSystem
 			}
 			if (onDisconnect != null)
 			{
-				OnDisconnectEventArgs values = new OnDisconnectEventArgs(client.MyClient.RemoteEndPoint.ToString());
-				onDisconnect(this, values);
+				onDisconnect(this, new OnDisconnectEventArgs(client.MyClient.RemoteEndPoint.ToString()));
 			}
 			
 			stream.Close();
