@@ -2,8 +2,6 @@ namespace DORVIMEX.ARSystem
 { 
 	using System;
 	using System.Runtime.InteropServices;
-	
-	using ARGlue;
 
 	/// <summary>
 	/// Mirrors the two-member ARContainerOwnerObj. Each Offset is the member's position in the raw

@@ -3,8 +3,6 @@ namespace DORVIMEX.ARSystem
 	using System;
 	using System.Runtime.InteropServices;
 	
-	using ARGlue;
-	
 	/// <summary>
 	/// Mirrors ARCoordStruct: offset 0 holds x and offset 1 holds y in the raw array.
 	/// </summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Schema;
 using System.Runtime.InteropServices;
-using DORVIMEX.ARSystem.ARUtil;
-using arCOM = DORVIMEX.ARWRAPPER;
 
 
 

@@ -3,8 +3,6 @@ namespace DORVIMEX.ARSystem
 	using System;
 	using System.Runtime.InteropServices;
 	using System.Collections;
-	
-	using ARGlue;
 
 	/// <summary>
 	/// Mirrors the five-member ARCurrencyLimitStruct.

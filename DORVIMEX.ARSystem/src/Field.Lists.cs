@@ -1,5 +1,3 @@
-using DORVIMEX.ARSystem.ARUtil;
-using arCOM = DORVIMEX.ARWRAPPER;
 using System.Collections;
 using System.Collections.Specialized;
 

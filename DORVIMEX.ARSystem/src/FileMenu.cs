@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Schema;
 using System.Runtime.InteropServices;
-using arCOM = DORVIMEX.ARWRAPPER;
-using DORVIMEX.ARSystem.ARUtil;
 
 namespace DORVIMEX.ARSystem
 {

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Xml.Schema;
 using System.Runtime.InteropServices;
-using DORVIMEX.ARSystem.ARUtil;
-using arCOM = DORVIMEX.ARWRAPPER;
 
 namespace DORVIMEX.ARSystem
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using DORVIMEX.ARSystem.ARUtil;
-using arCOM = DORVIMEX.ARWRAPPER;
 
 namespace DORVIMEX.ARSystem
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
-using Com.Dorvimex.Arsys.Api ;
 
 namespace DORVIMEX.ARSystem {
 	/// <summary>

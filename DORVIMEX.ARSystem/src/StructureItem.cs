@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using Com.Dorvimex.Arsys.Pperfm;
-using Com.Dorvimex.Arsys.Api ;
 using System.Runtime.InteropServices;
 
 namespace DORVIMEX.ARSystem {

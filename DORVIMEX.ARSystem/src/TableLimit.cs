@@ -1,6 +1,5 @@
 using System;
 
-using Com.Dorvimex.Arsys.Api ;
 using System.Runtime.InteropServices;
 
 namespace DORVIMEX.ARSystem {

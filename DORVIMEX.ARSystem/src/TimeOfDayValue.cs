@@ -1,5 +1,4 @@
 using System;
-using Com.Dorvimex.Arsys.Api ;
 
 namespace DORVIMEX.ARSystem
 {

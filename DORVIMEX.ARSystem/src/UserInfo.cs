@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
-using Com.Dorvimex.Arsys.Api;
-using Com.Dorvimex.Arsys.Pperfm;
 
 namespace DORVIMEX.ARSystem
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Com.Dorvimex.Arsys.Api ;
-using Com.Dorvimex.Arsys.Pperfm;
 
 namespace DORVIMEX.ARSystem {
 	/// <summary>

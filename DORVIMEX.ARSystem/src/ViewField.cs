@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using arCOM = DORVIMEX.ARWRAPPER;
-using DORVIMEX.ARSystem.ARUtil;
 
 namespace DORVIMEX.ARSystem
 {
