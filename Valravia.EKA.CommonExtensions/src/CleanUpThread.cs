@@ -26,7 +26,7 @@ namespace Valravia.EKA.CommonExtensions
                 {
                     System.Threading.Thread.Sleep(sleepTime);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 { }
                 _cleanUP.Clean();
             }
